@@ -1,0 +1,57 @@
+namespace Assets.Scripts.Game.UI
+{
+    /// <summary>
+    /// Members take implicit values from 0 in declaration order. None is 0 and is the default, so
+    /// inserting a screen mid-list shifts every later value.
+    /// </summary>
+    public enum UiScreen
+    {
+        None,
+        ReloadGame,
+        Loading,
+        UiCityMap,
+        UiGang,
+        UiHeadHunter,
+        UiBank,
+        UiPlaycardInfo,
+        UiPlaycardInfoWeaponManagement,
+        UiProfilePlayer,
+        UiGarage,
+        UiGarageBuy,
+        UiCases,
+        UiWeaponStore,
+        UiTalents,
+        UiTalentsStore,
+        UiTalentsArmory,
+        UiBattle,
+        UiClans,
+        UiClanProfile,
+        UiBattleTv,
+        UiSettings,
+        UiRatings,
+        UiMail,
+        UiCheats,
+        UiFriends,
+        UiMyProfilePlayer,
+        UiInformant,
+        UiInformantMission,
+        UiCasino,
+        UiCasinoChoise,
+        UiCasinoWheel,
+        UiArmory,
+        UiItemInfo,
+        UiAchievements,
+        UiVipStore,
+        UiDailyQuests,
+        UiContactSupport,
+        UiWeaponDisassemble,
+        UiBattlePrepare,
+        UiFakeBattleResults,
+        UiRatingLeaguesRewards,
+        UiLeagueReward,
+        UiBattleModeSelection,
+        UiSingleCampaigneMissionSelect,
+        UiCharacterDialogue,
+        TutorialSkullReward,
+    }
+}
