@@ -1,4 +1,3 @@
-using GameDevWare.Serialization;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -137,8 +136,8 @@ namespace Assets.Plugins.Http
 
 			// WWW exposes no charset, so UTF-8 is assumed for every response from this backend.
 			this.CharacterSet = "utf-8";
-			this.ContentEncoding = this.Headers[HttpRequestHeader.ContentEncoding];
-			this.ContentType = this.Headers[HttpRequestHeader.ContentType] ?? "application/octet-stream";
+			this.ContentEncoding = this.Headers[HttpResponseHeader.ContentEncoding];
+			this.ContentType = this.Headers[HttpResponseHeader.ContentType] ?? "application/octet-stream";
 			// Set-Cookie is parsed through a CookieContainer bound to the response URI, so cookies
 			// without a domain or path take them from that URI.
 			if (this.Headers[HttpResponseHeader.SetCookie] != null)
@@ -153,7 +152,7 @@ namespace Assets.Plugins.Http
 			}
 			this.Method = method;
 			this.ProtocolVersion = new Version(1, 1);
-			this.Server = this.Headers[HttpRequestHeader.Host];
+			this.Server = this.Headers[HttpResponseHeader.Server];
 
 			// Only a finished request with no error gets a body. WWW gives no status code here, so
 			// every success is reported as 200 OK.
@@ -211,7 +210,7 @@ namespace Assets.Plugins.Http
 			this.ProtocolVersion = new Version(1, 1);
 			// Set early from the response code. The failure branch below replaces it with 500.
 			this.StatusCode = (HttpStatusCode)unityWebRequest.responseCode;
-			this.Server = this.Headers[HttpRequestHeader.Host];
+			this.Server = this.Headers[HttpResponseHeader.Server];
 
 			// An HTTP error status counts as failure here, so its body is dropped and callers see
 			// 500 with the error text instead of the server's code.
@@ -249,7 +248,7 @@ namespace Assets.Plugins.Http
 		{
 			// Nothing to do without an encoding header. A second call returns here once the
 			// override exists or the header was removed.
-			var contentEncoding = this.Headers[HttpRequestHeader.ContentEncoding];
+			var contentEncoding = this.Headers[HttpResponseHeader.ContentEncoding];
 			if (String.IsNullOrEmpty(contentEncoding) || this.responseStreamOverride != null) return;
 			// An empty body, or a seekable one of length 0, has nothing to unpack. The header is
 			// then left in place.
@@ -308,7 +307,7 @@ namespace Assets.Plugins.Http
 			}
 			// The header is removed so consumers of Headers do not treat the unpacked body as
 			// still encoded.
-			this.Headers.Remove(HttpRequestHeader.ContentEncoding);
+			this.Headers.Remove(HttpResponseHeader.ContentEncoding);
 		}
 
 		/// <summary>

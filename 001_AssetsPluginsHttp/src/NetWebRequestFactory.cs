@@ -268,8 +268,8 @@ namespace Assets.Plugins.Http
 			{
 				// BeginGetResponse itself threw, so the promise fails at once.
 				promise.SetFailed(ex);
+				this.EndGetResponse(promise);
 			}
-			finally { this.EndGetResponse(promise); }
 		}
 
 		private void EndGetResponse(Promise<HttpResponse> promise)

@@ -93,8 +93,8 @@ namespace Assets.Plugins.Http
 			else if (String.Equals("GET", method, StringComparison.InvariantCultureIgnoreCase))
 			{
 				// Body headers are dropped because a GET sends no body.
-				wwwHeaders.Remove("Content-Type");
-				wwwHeaders.Remove("Content-Length");
+				wwwHeaders?.Remove("Content-Type");
+				wwwHeaders?.Remove("Content-Length");
 				if (content != null) Log.WarnFormat("Request content was ignored during GET request to {0}. This is UnityEngine.WWW limitation.", resourceUri);
 				// Null data makes WWW issue a GET.
 				wwwObject = new WWW(resourceUri, (Byte[])null, wwwHeaders);

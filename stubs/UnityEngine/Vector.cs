@@ -73,6 +73,26 @@ namespace UnityEngine
 			return new Quaternion(n.x * s, n.y * s, n.z * s, (Single)Math.Cos(half));
 		}
 		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		public static Single Dot(Quaternion a, Quaternion b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
+		/// <summary>Angle in degrees between two rotations.</summary>
+		public static Single Angle(Quaternion a, Quaternion b)
+		{
+			var dot = Math.Min(Math.Abs(Dot(a, b)), 1f);
+			return dot > 0.999999f ? 0f : (Single)(Math.Acos(dot) * 2 * Mathf.Rad2Deg);
+		}
+		/// <summary>Turns from toward to by at most maxDegreesDelta degrees (spherical interpolation).</summary>
+		public static Quaternion RotateTowards(Quaternion from, Quaternion to, Single maxDegreesDelta)
+		{
+			var angle = Angle(from, to);
+			if (angle == 0f || maxDegreesDelta >= angle) return to;
+			var t = maxDegreesDelta / angle;
+			var dot = Dot(from, to);
+			if (dot < 0) { to = new Quaternion(-to.x, -to.y, -to.z, -to.w); dot = -dot; }
+			var theta = Math.Acos(Math.Min(dot, 1f));
+			var a = (Single)(Math.Sin((1 - t) * theta) / Math.Sin(theta));
+			var b = (Single)(Math.Sin(t * theta) / Math.Sin(theta));
+			return new Quaternion(a * from.x + b * to.x, a * from.y + b * to.y, a * from.z + b * to.z, a * from.w + b * to.w);
+		}
 
 		public Vector3 eulerAngles
 		{
@@ -121,5 +141,7 @@ namespace UnityEngine
 		public static Single Atan2(Single y, Single x) { return (Single)Math.Atan2(y, x); }
 		public static Single Round(Single f) { return (Single)Math.Round(f); }
 		public static Single Abs(Single f) { return Math.Abs(f); }
+		public static Single Sqrt(Single f) { return (Single)Math.Sqrt(f); }
+		public static Single Max(Single a, Single b) { return Math.Max(a, b); }
 	}
 }

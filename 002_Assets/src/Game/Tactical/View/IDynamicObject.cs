@@ -1,6 +1,6 @@
-using Freeger.MadDogs;
-using Freeger.MadDogs.Game.Components.Tactical;
-using Freeger.MadDogs.GameParameters;
+using Evrino.MadDogs;
+using Evrino.MadDogs.Game.Components.Tactical;
+using Evrino.MadDogs.GameParameters;
 using UnityEngine;
 
 namespace Game.Tactical.View

@@ -4,7 +4,6 @@ using Assets.Scripts.Game.ActionScripts;
 using Evrino.MadDogs.Game.Events;
 using Evrino.UtilityHelpers;
 using UnityEngine;
-using UnityEngine.EventSystems;
 
 namespace Game.Tactical.View
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.CodeDom.Compiler;
-using Mad.Data;
 
 namespace Assets.Scripts.Game.Sound {
 	public  partial class SoundData {

@@ -430,36 +430,36 @@ namespace Assets.Scripts.Game.Sound {
 				return entity;
 			}
 
-			private void ReadArrayBegin(bool nextToken = true) {
+			private void ReadArrayBegin(bool skipToken = true) {
 				if (this.Node.Token != ReaderToken.BeginArray) throw ReaderException.UnexpectedToken(this, ReaderToken.BeginArray);
 				// A BeginArray that is the last token means the input was cut off. This is
 				// reported as a missing EndOfArray.
 				if (this.IsEndOfStream()) throw ReaderException.UnexpectedToken(this, ReaderToken.EndOfArray);
-				if (nextToken) this.NextToken();
+				if (skipToken) this.NextToken();
 			}
 
 			/// <summary>
 			/// Requires the reader to be on EndOfArray, and throws otherwise.
 			/// </summary>
-			private void ReadArrayEnd(bool nextToken = true) {
+			private void ReadArrayEnd(bool skipToken = true) {
 				if (this.Node.Token != ReaderToken.EndOfArray) throw ReaderException.UnexpectedToken(this, ReaderToken.EndOfArray);
 				// At end of stream the reader is not advanced, so an array that closes the
 				// document does not read past the end.
 				if (!this.IsEndOfStream()) {
-					if (nextToken) this.NextToken();
+					if (skipToken) this.NextToken();
 				}
 			}
 
 			/// <summary>
-			/// Requires the reader to be on BeginObject. With nextToken true, it moves to the first
+			/// Requires the reader to be on BeginObject. With skipToken true, it moves to the first
 			/// member name or to an immediate EndOfObject.
 			/// </summary>
-			private void ReadObjectBegin(bool nextToken = true) {
+			private void ReadObjectBegin(bool skipToken = true) {
 				if (this.Node.Token != ReaderToken.BeginObject) throw ReaderException.UnexpectedToken(this, ReaderToken.BeginObject);
 				// A BeginObject at end of stream is reported as a missing EndOfObject, matching
 				// the array case.
 				if (this.IsEndOfStream()) throw ReaderException.UnexpectedToken(this, ReaderToken.EndOfObject);
-				if (nextToken) this.NextToken();
+				if (skipToken) this.NextToken();
 			}
 		}
 	}

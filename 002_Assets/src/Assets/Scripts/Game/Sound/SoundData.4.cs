@@ -1,11 +1,8 @@
 namespace Assets.Scripts.Game.Sound {
 	using System;
 		using System.Globalization;
-		using GameDevWare.Serialization;
-		using GameDevWare.Dynamic.Expressions;
 	
 	
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Charon", "2018.1.1.0")]
 	public partial class SoundData {
 		private SoundData.Document Resolve(string entityId, object id) {
 			if (entityId == null) throw new ArgumentNullException("entityId");

@@ -4,7 +4,6 @@ using System.Xml.Schema;
 
 namespace Assets.Scripts.Game.Sound
 {
-  [GeneratedCodeAttribute("Charon", "2018.1.1.0")]
   public partial class SoundData
   {
     public partial class Visitor

@@ -114,7 +114,7 @@ namespace Assets.Scripts.Game.Sound
                                     var value = this.ReadReference<global::Assets.Scripts.Game.Sound.AudioClipHits>(skipToken: true);
                                     list.Add(value);
                                 }
-                                entity.AudioClips_Reference = new global::Evrino.Collections.ReadOnlyList<global::Assets.Scripts.Game.Sound.SoundData.Reference<global::Assets.Scripts.Game.Sound.AudioClipHits>>(list);
+                                entity.AudioClips_Reference = new global::Assets.Scripts.Game.Sound.ReadOnlyList<global::Assets.Scripts.Game.Sound.SoundData.Reference<global::Assets.Scripts.Game.Sound.AudioClipHits>>(list);
                                 this.ReadArrayEnd(skipToken: true);
                             }
                             else if (member == "MixerGroup")
@@ -253,7 +253,7 @@ namespace Assets.Scripts.Game.Sound
                                     var value = this.ReadAudioSourceAnimations();
                                     list.Add(value);
                                 }
-                                entity.AudioSources = new global::Evrino.Collections.ReadOnlyList<global::Assets.Scripts.Game.Sound.AudioSourceAnimations>(list);
+                                entity.AudioSources = new global::Assets.Scripts.Game.Sound.ReadOnlyList<global::Assets.Scripts.Game.Sound.AudioSourceAnimations>(list);
                                 this.ReadArrayEnd(skipToken: true);
                             }
                             else
@@ -321,7 +321,7 @@ namespace Assets.Scripts.Game.Sound
                                     var value = this.ReadAudioSourceHits();
                                     list.Add(value);
                                 }
-                                entity.AudioSources = new global::Evrino.Collections.ReadOnlyList<global::Assets.Scripts.Game.Sound.AudioSourceHits>(list);
+                                entity.AudioSources = new global::Assets.Scripts.Game.Sound.ReadOnlyList<global::Assets.Scripts.Game.Sound.AudioSourceHits>(list);
                                 this.ReadArrayEnd(skipToken: true);
                             }
                             else

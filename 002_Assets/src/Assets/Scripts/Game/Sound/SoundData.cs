@@ -120,7 +120,6 @@ namespace Assets.Scripts.Game.Sound {
 		ReadOnlyList<UiScreenSound> rootUiScreenSound;
 		ReadOnlyList<UiScreenSound> allUiScreenSound;
 		ReadOnlyDictionary<String, UiScreenSound> allUiScreenSoundById;
-		GlobalSettings theGlobalSettings;
 		VolumeSettings theVolumeSettings;
 		const String DateTimeFormat = "o";
 		public SoundData(Stream data, Format format, Encoding encoding = null, Boolean leaveOpen = false) {

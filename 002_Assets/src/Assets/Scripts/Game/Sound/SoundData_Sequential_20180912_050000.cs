@@ -4,25 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics.Contracts;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using P31.RestKit.Serialization.Json;
-using Freeger;
-using Assets.Scripts.Config;
-using UnityEngine.Advertisements;
-using Assets.Scripts.GameLogic;
-using Assets.Scripts.UI.DockablePanel;
-using Assets.Scripts.Networking;
-using Assets.Scripts.Game.RewardFramework;
-using Assets.Scripts.GameLogic.SpellCards;
-using Assets.Scripts.UI;
-using GameDevWare.Serialization;
-using GameDevWare.Serialization.Metadata;
 using UnityEngine;
-using Assets.Scripts.UI.Level;
-using Assets.Scripts.UI.Room;
-using Freeger.MadDogs;
-using Assets.Scripts.UI.MouseHover;
-using Assets.Scripts.GameLogic.HexTiles;
-using Assets.Scripts.GameLogic.HexTiles.Board;
 
 #pragma warning disable 1591
 namespace Assets.Scripts.Game.Sound
@@ -38,17 +20,17 @@ namespace Assets.Scripts.Game.Sound
 			/// Volume, IsLooped, the four random bounds, AudioClips and AudioSourcePrefab refuse
 			/// null. Delay, FadeIn, FadeOut, MixerGroup and DisplayName accept it.
 			/// </summary>
-			private Assets.Scripts.Game.Sound.SoundData.AudioSourceUi ReadAudioSourceUi ()
+			private Assets.Scripts.Game.Sound.AudioSourceUi ReadAudioSourceUi ()
 			{
 				// The instance is created before any member is read, so an empty object returns a
 				// source with every property at its default.
-				var value = new Assets.Scripts.Game.Sound.SoundData.AudioSourceUi();
+				var value = new Assets.Scripts.Game.Sound.AudioSourceUi();
 				var objId = "<unknown>";
 			
-				ReadObjectBegin(allowNull: true);
+				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
 				{
-					var name = ReadMember(allowNull: true);
+					var name = ReadMember(skipToken: true);
 					// Members are bucketed by name length before the string compare, so a new
 					// member must go under the case that matches its name's length. Placed under
 					// any other case, it falls through to ReadAny and is silently skipped. For
@@ -73,7 +55,7 @@ namespace Assets.Scripts.Game.Sound
 								objId = value.Id;
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 5:
 							if (name == "Pitch")
@@ -105,7 +87,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 6:
 							if (name == "Volume")
@@ -132,7 +114,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 7:
 							if (name == "FadeOut")
@@ -150,7 +132,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 8:
 							if (name == "IsLooped")
@@ -164,7 +146,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 10:
 							if (name == "AudioClips")
@@ -172,8 +154,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token == ReaderToken.Null)
 									throw new InvalidOperationException("A null value is deserialized instead of 'ReferenceList' for required attribute 'AudioClips' in entity 'AudioSourceUi'.");
 							
-								var audioClips_ReferenceList = new List<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipUi>>();
-								ReadArrayBegin(allowNull: true);
+								var audioClips_ReferenceList = new List<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>>();
+								ReadArrayBegin(skipToken: true);
 								// Each ReadReference call must consume exactly one array element,
 								// or this loop would never reach EndOfArray. An empty array gives
 								// an empty, non-null list. A null element fails the whole source
@@ -183,14 +165,14 @@ namespace Assets.Scripts.Game.Sound
 									if (Node.Token == ReaderToken.Null)
 										throw new InvalidOperationException("A null value is deserialized instead of reference to 'Reference<AudioClipUi>' in 'AudioClips' attribute in entity 'AudioSourceUi'.");
 							
-									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipUi>)this.ReadReference<Assets.Scripts.Game.Sound.SoundData.AudioClipUi> (allowNull: true);
+									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>)this.ReadReference<Assets.Scripts.Game.Sound.AudioClipUi> (skipToken: true);
 									audioClips_ReferenceList.Add(value_audioClips);
 								}
 								// A repeated AudioClips member replaces the earlier list rather
 								// than appending to it. Every scalar member follows the same
 								// last-wins rule.
-								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipUi>>(audioClips_ReferenceList);
-								ReadArrayEnd(allowNull: true);
+								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>>(audioClips_ReferenceList);
+								ReadArrayEnd(skipToken: true);
 							}
 							else if (name == "MixerGroup")
 							{
@@ -206,7 +188,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 11:
 							if (name == "DisplayName")
@@ -224,7 +206,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 12:
 							if (name == "PitchRandMin")
@@ -251,7 +233,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 13:
 							if (name == "VolumeRandMin")
@@ -275,7 +257,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 17:
 							if (name == "AudioSourcePrefab")
@@ -286,20 +268,20 @@ namespace Assets.Scripts.Game.Sound
 								// The prefab link is not checked for a plain value token, because
 								// ReadReference consumes the whole reference node itself. Only a
 								// null is refused beforehand.
-								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabUi>)this.ReadReference<Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabUi> (allowNull: true);
+								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioSourcePrefabUi>)this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabUi> (skipToken: true);
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						default:
 							// Unknown members are skipped together with their whole value, nested
 							// arrays and objects included, so the reader stays aligned on the next
 							// member name.
-							ReadAny(allowNull: true);
+							ReadAny(skipToken: true);
 							break;
 					}
 				}
-				ReadObjectEnd(allowNull: true);
+				ReadObjectEnd(skipToken: true);
 				return value;
 			}
 			
@@ -308,15 +290,15 @@ namespace Assets.Scripts.Game.Sound
 			/// Reads the object that holds the interface sound sources. Only Id refuses null;
 			/// Comment and AudioSources may be null.
 			/// </summary>
-			private Assets.Scripts.Game.Sound.SoundData.Ui ReadUi ()
+			private Assets.Scripts.Game.Sound.Ui ReadUi ()
 			{
-				var value = new Assets.Scripts.Game.Sound.SoundData.Ui();
+				var value = new Assets.Scripts.Game.Sound.Ui();
 				var objId = "<unknown>";
 			
-				ReadObjectBegin(allowNull: true);
+				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
 				{
-					var name = ReadMember(allowNull: true);
+					var name = ReadMember(skipToken: true);
 					switch (name.Length)
 					{
 						case 2:
@@ -332,7 +314,7 @@ namespace Assets.Scripts.Game.Sound
 								objId = value.Id;
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 7:
 							if (name == "Comment")
@@ -350,7 +332,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 12:
 							if (name == "AudioSources")
@@ -364,8 +346,8 @@ namespace Assets.Scripts.Game.Sound
 									continue;
 								}
 							
-								var audioSources = new List<Assets.Scripts.Game.Sound.SoundData.AudioSourceUi>();
-								ReadArrayBegin(allowNull: true);
+								var audioSources = new List<Assets.Scripts.Game.Sound.AudioSourceUi>();
+								ReadArrayBegin(skipToken: true);
 								while (Node.Token != ReaderToken.EndOfArray)
 								{
 									// A null entry aborts the whole read. Each non-null entry is
@@ -377,21 +359,21 @@ namespace Assets.Scripts.Game.Sound
 									// The cast only restates the return type; the element's
 									// tokens, including its closing brace, are consumed by
 									// ReadAudioSourceUi.
-									var value_audioSources = (Assets.Scripts.Game.Sound.SoundData.AudioSourceUi)this.ReadAudioSourceUi ();
+									var value_audioSources = (Assets.Scripts.Game.Sound.AudioSourceUi)this.ReadAudioSourceUi ();
 									audioSources.Add(value_audioSources);
 								}
-								value.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.AudioSourceUi>(audioSources);
-								ReadArrayEnd(allowNull: true);
+								value.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.AudioSourceUi>(audioSources);
+								ReadArrayEnd(skipToken: true);
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						default:
-							ReadAny(allowNull: true);
+							ReadAny(skipToken: true);
 							break;
 					}
 				}
-				ReadObjectEnd(allowNull: true);
+				ReadObjectEnd(skipToken: true);
 				return value;
 			}
 			
@@ -400,15 +382,15 @@ namespace Assets.Scripts.Game.Sound
 			/// Reads an ambient prefab entry. Both Id and Name refuse null here, unlike
 			/// AudioClipAmbient, whose Name may be null.
 			/// </summary>
-			private Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabAmbient ReadAudioSourcePrefabAmbient ()
+			private Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient ReadAudioSourcePrefabAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabAmbient();
+				var value = new Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient();
 				var objId = "<unknown>";
 			
-				ReadObjectBegin(allowNull: true);
+				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
 				{
-					var name = ReadMember(allowNull: true);
+					var name = ReadMember(skipToken: true);
 					switch (name.Length)
 					{
 						case 2:
@@ -424,7 +406,7 @@ namespace Assets.Scripts.Game.Sound
 								objId = value.Id;
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 4:
 							if (name == "Name")
@@ -438,14 +420,14 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						default:
-							ReadAny(allowNull: true);
+							ReadAny(skipToken: true);
 							break;
 					}
 				}
-				ReadObjectEnd(allowNull: true);
+				ReadObjectEnd(skipToken: true);
 				return value;
 			}
 			
@@ -453,15 +435,15 @@ namespace Assets.Scripts.Game.Sound
 			/// <summary>
 			/// Reads an ambient clip entry, in which only Id refuses null.
 			/// </summary>
-			private Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient ReadAudioClipAmbient ()
+			private Assets.Scripts.Game.Sound.AudioClipAmbient ReadAudioClipAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient();
+				var value = new Assets.Scripts.Game.Sound.AudioClipAmbient();
 				var objId = "<unknown>";
 			
-				ReadObjectBegin(allowNull: true);
+				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
 				{
-					var name = ReadMember(allowNull: true);
+					var name = ReadMember(skipToken: true);
 					switch (name.Length)
 					{
 						case 2:
@@ -477,7 +459,7 @@ namespace Assets.Scripts.Game.Sound
 								objId = value.Id;
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 4:
 							if (name == "Name")
@@ -497,14 +479,14 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						default:
-							ReadAny(allowNull: true);
+							ReadAny(skipToken: true);
 							break;
 					}
 				}
-				ReadObjectEnd(allowNull: true);
+				ReadObjectEnd(skipToken: true);
 				return value;
 			}
 			
@@ -513,15 +495,15 @@ namespace Assets.Scripts.Game.Sound
 			/// Reads one ambient sound source. It follows the same member rules as
 			/// ReadAudioSourceUi, but its clip and prefab references point at the ambient types.
 			/// </summary>
-			private Assets.Scripts.Game.Sound.SoundData.AudioSourceAmbient ReadAudioSourceAmbient ()
+			private Assets.Scripts.Game.Sound.AudioSourceAmbient ReadAudioSourceAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.SoundData.AudioSourceAmbient();
+				var value = new Assets.Scripts.Game.Sound.AudioSourceAmbient();
 				var objId = "<unknown>";
 			
-				ReadObjectBegin(allowNull: true);
+				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
 				{
-					var name = ReadMember(allowNull: true);
+					var name = ReadMember(skipToken: true);
 					switch (name.Length)
 					{
 						case 2:
@@ -537,7 +519,7 @@ namespace Assets.Scripts.Game.Sound
 								objId = value.Id;
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 5:
 							if (name == "Pitch")
@@ -564,7 +546,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 6:
 							if (name == "Volume")
@@ -591,7 +573,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 7:
 							if (name == "FadeOut")
@@ -609,7 +591,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 8:
 							if (name == "IsLooped")
@@ -623,7 +605,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 10:
 							if (name == "AudioClips")
@@ -631,8 +613,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token == ReaderToken.Null)
 									throw new InvalidOperationException("A null value is deserialized instead of 'ReferenceList' for required attribute 'AudioClips' in entity 'AudioSourceAmbient'.");
 							
-								var audioClips_ReferenceList = new List<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient>>();
-								ReadArrayBegin(allowNull: true);
+								var audioClips_ReferenceList = new List<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>>();
+								ReadArrayBegin(skipToken: true);
 								// As for interface sources, each element must be a non-null
 								// reference, and an empty array yields an empty list.
 								while (Node.Token != ReaderToken.EndOfArray)
@@ -640,11 +622,11 @@ namespace Assets.Scripts.Game.Sound
 									if (Node.Token == ReaderToken.Null)
 										throw new InvalidOperationException("A null value is deserialized instead of reference to 'Reference<AudioClipAmbient>' in 'AudioClips' attribute in entity 'AudioSourceAmbient'.");
 							
-									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient> (allowNull: true);
+									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.AudioClipAmbient> (skipToken: true);
 									audioClips_ReferenceList.Add(value_audioClips);
 								}
-								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioClipAmbient>>(audioClips_ReferenceList);
-								ReadArrayEnd(allowNull: true);
+								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>>(audioClips_ReferenceList);
+								ReadArrayEnd(skipToken: true);
 							}
 							else if (name == "MixerGroup")
 							{
@@ -660,7 +642,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 11:
 							if (name == "DisplayName")
@@ -678,7 +660,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 12:
 							if (name == "PitchRandMin")
@@ -704,7 +686,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 13:
 							if (name == "VolumeRandMin")
@@ -728,7 +710,7 @@ namespace Assets.Scripts.Game.Sound
 								NextToken();
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						case 17:
 							if (name == "AudioSourcePrefab")
@@ -738,17 +720,17 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token == ReaderToken.Null)
 									throw new InvalidOperationException("A null value is deserialized instead of 'Reference' for required attribute 'AudioSourcePrefab' in entity 'AudioSourceAmbient'.");
 							
-								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.SoundData.AudioSourcePrefabAmbient> (allowNull: true);
+								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient> (skipToken: true);
 							}
 							else
-								ReadAny(allowNull: true);
+								ReadAny(skipToken: true);
 							break;
 						default:
-							ReadAny(allowNull: true);
+							ReadAny(skipToken: true);
 							break;
 					}
 				}
-				ReadObjectEnd(allowNull: true);
+				ReadObjectEnd(skipToken: true);
 				return value;
 			}
 		}

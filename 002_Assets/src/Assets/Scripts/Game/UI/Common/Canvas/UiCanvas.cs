@@ -1,0 +1,6 @@
+namespace Assets.Scripts.Game.UI.Common.Canvas
+{
+    public class UiCanvas
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Evrino.MadDogs.GameParameters
+{
+    public enum TeamId
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Evrino.MadDogs.Game
+{
+    public class GameWorld
+    {
+    }
+}
