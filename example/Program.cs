@@ -10,6 +10,8 @@ namespace Example
 		public static void Main(String[] args)
 		{
 			HttpPart.Run();
+			SoundPart.Run(args);
+			TacticalPart.Run();
 		}
 	}
 }

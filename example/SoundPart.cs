@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Assets.Scripts.Game.Sound;
+using Game.Tactical.View;
 using UnityEngine;
 
 namespace Example
@@ -60,9 +61,11 @@ namespace Example
 			// The host's part: a scene with the sound manager, which loads the game's sound data when it is added (Awake).
 			var soundManager = new GameObject("SoundManager").AddComponent<SoundManager>();
 			Console.WriteLine("SoundManager.IsReady: {0}", SoundManager.IsReady);
-			var owner = SoundOwner.Create(new Vector3(3f, 0f, 2f));
-			var played = new AnimationSoundPlayer().PlayAnimation(owner, SoundAnimations.AbilityAugieAnt.ToString());
-			Console.WriteLine("Played: clip '{0}', pitch {1:F2}, volume {2:F2}, at {3}", played.clip.name, played.pitch, played.volume, played.transform.position);
+			var owner = new GameObject("Augie").AddComponent<Character>();
+			owner.transform.position = new Vector3(3f, 0f, 2f);
+			// The engine's AudioSource writes what it plays.
+			new AnimationSoundPlayer().PlayAnimation(owner, SoundAnimations.AbilityAugieAnt.ToString());
+			UnityEngine.Object.Destroy(owner.gameObject);
 			UnityEngine.Object.Destroy(soundManager.gameObject);
 			EngineLoop.RunFrame();
 		}

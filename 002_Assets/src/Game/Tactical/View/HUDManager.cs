@@ -53,7 +53,7 @@ namespace Game.Tactical.View
             if (target == null)
                 return;
             target.HUD.Visible = false;
-            MonoBehaviourExtend.WaitTime(this, () => target.HUD.Visible = true, abilityInfoTime);
+            MonoBehaviourExtend.WaitTime(this, () => target.HUD.Visible = !target.IsDead, abilityInfoTime);
         }
 
         public void ShowWeaponHudInfo(string targetId, bool isCritical, bool isMissing, bool isMelee)

@@ -1,0 +1,224 @@
+using System;
+using System.Linq;
+using Assets.Scripts.Game.ActionScripts;
+using Assets.Scripts.Game.Sound;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.GameParameters;
+using Game.Tactical.View;
+using UnityEngine;
+
+namespace Example
+{
+	/// <summary>
+	/// The tactical view: the host builds the scene in code (Unity would load it), queues an ability event on the
+	/// view's events queue, runs the frames and fires the ability's animation events by name, as the animator's clips
+	/// would; the game's own code plays the ability and the example prints what came of it.
+	/// </summary>
+	public static class TacticalPart
+	{
+		public static void Run()
+		{
+			Console.WriteLine("== Tactical view");
+			PlayRussianRoulette();
+			PlayShocker();
+			PlaySavageRush();
+			PlaySeverePoisoning();
+		}
+
+		static void PlayRussianRoulette()
+		{
+			Console.WriteLine("-- Russian Roulette");
+			var scene = new Scene(3, 0);
+			var ability = scene.Owner.gameObject.AddComponent<RussianRouletteAbilityBehaviour>();
+			ability.weapon = Scene.Prop<RangeWeapon>("Revolver").gameObject;
+			scene.Use(ability, "RussianRoulette", true);
+			scene.Play(ability, "OnEquipWeaponRR", "OnPrepareShotTarget", "OnShotSelfRR", "OnShotTargetRR", "OnRRComplete");
+			scene.Print();
+		}
+
+		static void PlayShocker()
+		{
+			Console.WriteLine("-- Shocker");
+			var scene = new Scene(3, 0);
+			var ability = scene.Owner.gameObject.AddComponent<ShockerAbilityBehaviiour>();
+			ability.weapon = Scene.Prop<Shocker>("Shocker");
+			ability.electroEffect = new GameObject("ElectroEffect");
+			scene.Use(ability, "Shocker", true);
+			scene.Play(ability, "OnEquipShocker", "OnShockerFire", "OnShockerFireStop", "OnUnEquipShocker", "OnShockerComplete");
+			scene.Print();
+		}
+
+		static void PlaySavageRush()
+		{
+			Console.WriteLine("-- Savage Rush");
+			var scene = new Scene(3, 3);
+			var ability = scene.Owner.gameObject.AddComponent<SavageRushAbilityBehaviour>();
+			ability.weapon_prefab = new GameObject("Claw");
+			ability._targetController = new RuntimeAnimatorController("TakeSavageRush");
+			scene.Use(ability, "SavageRush", false);
+			// The owner's move toward the target is pending behind the ability event: the rush plays it.
+			var move = new EventWrapper { sourceId = "1", evt = new EntityHasMovedEvent { Path = { new Point(1, 1), new Point(2, 2) } } };
+			scene.View.EventsQueue.AddEventToExecute(move);
+			scene.Owner.characterAnimation.movement.OnStep += tile => Console.WriteLine("owner steps on {0} at {1}", tile, Time.time.ToString("F2"));
+
+			var attackTime = 0f;
+			scene.Play(ability, (name) =>
+			{
+				if (name != "OnSlaveRushAttack")
+					return;
+				attackTime = Time.time;
+				Console.WriteLine("target's controller after the attack: {0}", scene.Target.characterAnimation.animator.runtimeAnimatorController);
+			}, "OnSlaveRushEquip", "OnSlaveRushAttack", "OnSlaveRushUnEquip", "OnSlaveRushComplete");
+			Console.WriteLine("owner ends on tile {0}, at {1}; the move event withdrawn: {2}", scene.Owner.orthoPosition, scene.Owner.transform.localPosition, move.isWithdrawn);
+			Console.WriteLine("target's controller {0:F1} s after the attack: {1}", Time.time - attackTime, scene.Target.characterAnimation.animator.runtimeAnimatorController);
+			EngineLoop.RunFramesUntil(() => Time.time >= attackTime + 5.2f);
+			EngineLoop.RunFrame();
+			Console.WriteLine("target's controller {0:F1} s after the attack: {1}", Time.time - attackTime, scene.Target.characterAnimation.animator.runtimeAnimatorController);
+			scene.Print();
+		}
+
+		static void PlaySeverePoisoning()
+		{
+			Console.WriteLine("-- Severe Poisoning");
+			var soundManager = new GameObject("SoundManager").AddComponent<SoundManager>();
+			Console.WriteLine("SoundManager.IsReady: {0}", SoundManager.IsReady);
+			var scene = new Scene(1, 0);
+			var ability = scene.Owner.gameObject.AddComponent<SeverePoisoningAbilityBehaviour>();
+			scene.Use(ability, "SeverePoisoning", false);
+			scene.Play(ability, (name) =>
+			{
+				if (name == "OnSeverePoisoningHit")
+					Console.WriteLine("target's HUD visible after the hit: {0}; sound played at the owner: {1}", scene.Target.HUD.Visible,
+						String.Join(", ", scene.Owner.GetComponentsInChildren<AudioSource>().Select(s => s.clip.name)));
+			}, "OnSeverePoisoningHit", "OnSeverePoisoningComplete");
+			Console.WriteLine("target's HUD visible at the end: {0}", scene.Target.HUD.Visible);
+			scene.Print();
+			UnityEngine.Object.Destroy(soundManager.gameObject);
+			EngineLoop.RunFrame();
+		}
+
+		/// <summary>
+		/// The scene the host builds: a tactical view with the owner (Id 1) on tile (0, 0), the target (Id 2) and a
+		/// bystander (Id 3) on the tile after the target's.
+		/// </summary>
+		sealed class Scene
+		{
+			public readonly TacticalViewInstance View;
+			public readonly Character Owner, Target, Bystander;
+			readonly RuntimeAnimatorController rifle = new RuntimeAnimatorController("Rifle", 2);
+			Boolean completed, bystanderFlinched;
+
+			public Scene(Int32 targetX, Int32 targetY)
+			{
+				View = new GameObject("TacticalView").AddComponent<TacticalViewInstance>();
+				View.hudManager = View.gameObject.AddComponent<HUDManager>();
+				View.animationSoundPlayer = new AnimationSoundPlayer();
+				Owner = Add(1, 0, 0);
+				Target = Add(2, targetX, targetY);
+				Bystander = Add(3, targetX, targetY + 1);
+				Target.IsEnemy = Bystander.IsEnemy = true;
+				Owner.OnActionCompleteCallback += (character, isActiveAction) =>
+				{
+					completed = true;
+					Console.WriteLine("owner OnActionComplete (active action: {0})", isActiveAction);
+				};
+			}
+
+			Character Add(Int32 id, Int32 x, Int32 y)
+			{
+				var body = new GameObject("Character " + id);
+				body.transform.SetParent(View.transform, false);
+				body.AddComponent<Animator>();
+				body.AddComponent<CharacterMovement>();
+				var animation = body.AddComponent<CharacterAnimation>();
+				animation.torso = Child(body.transform, "Torso", new Vector3(0f, 1.2f, 0f));
+				var holders = body.AddComponent<BodyHolders>();
+				holders.RightHand = Child(animation.torso, "RightHand", new Vector3(0.3f, 0f, 0.3f));
+				holders.LeftHand = Child(animation.torso, "LeftHand", new Vector3(-0.3f, 0f, 0.3f));
+				var weapon = new GameObject("Rifle").AddComponent<RangeWeapon>();
+				weapon.animatorController = rifle;
+				weapon.transform.SetParent(holders.RightHand, false);
+				body.AddComponent<WeaponManager>().CurrentWeapon = weapon;
+				var character = body.AddComponent<Character>();
+				character.Id = id;
+				character.targetAim = animation.torso;
+				character.SetPositionOrtho(new Vector3(x, y), true);
+				animation.SetController(rifle, "Idle", 0);
+				return character;
+			}
+
+			static Transform Child(Transform parent, String name, Vector3 localPosition)
+			{
+				var child = new GameObject(name).transform;
+				child.SetParent(parent, false);
+				child.localPosition = localPosition;
+				return child;
+			}
+
+			/// <summary>A prop prefab: a game object with the component and an aim point in front.</summary>
+			public static T Prop<T>(String name) where T : Component
+			{
+				var prop = new GameObject(name).AddComponent<T>();
+				var weapon = prop as RangeWeapon;
+				if (weapon != null)
+					weapon.aim = Child(prop.transform, "Muzzle", new Vector3(0f, 0f, 0.4f));
+				return prop;
+			}
+
+			/// <summary>Queues the ability event: the target takes damage, an effect, a status, and dies if told.</summary>
+			public void Use(BaseAbilityBehaviour ability, String templateId, Boolean targetDies)
+			{
+				ability.templateId = templateId;
+				ability._controller = new RuntimeAnimatorController(templateId, 2);
+				var hit = new EventTarget { Id = "2", HitPoints = 30, ArmorPoints = 5 };
+				hit.appliedEffects.Add(new AppliedEffect { TargetId = "2", TemplateId = "Bleeding" });
+				hit.statusEffects.Add(new StatusEffect { TargetId = "2", TemplateId = "Stun", Turns = 2 });
+				if (targetDies)
+					hit.deathEvent = new EventWrapper { sourceId = "1", targetId = "2", evt = new EntityHasDiedEvent() };
+				var position = Target.orthoPosition;
+				View.EventsQueue.AddEventToExecute(new EventWrapper
+				{
+					sourceId = "1",
+					targetId = "2",
+					evt = new AbilityIsUsedEvent { AbilityTemplateId = templateId, TargetPosition = new Point((Int32)position.x, (Int32)position.y), Targets = { hit } },
+				});
+			}
+
+			public void Play(BaseAbilityBehaviour ability, params String[] animationEvents)
+			{
+				Play(ability, name => { }, animationEvents);
+			}
+
+			/// <summary>
+			/// The animator's part: once the owner plays the ability's controller, its clips fire the animation
+			/// events, half a second apart; then the frames run until the queue is done.
+			/// </summary>
+			public void Play(BaseAbilityBehaviour ability, Action<String> afterEvent, params String[] animationEvents)
+			{
+				EngineLoop.RunFramesUntil(() => Owner.characterAnimation.animator.runtimeAnimatorController == ability._controller);
+				foreach (var name in animationEvents)
+				{
+					EngineLoop.RunFramesUntil(() => false, 30);
+					Console.WriteLine("animation event {0}", name);
+					Owner.gameObject.SendMessage(name);
+					afterEvent(name);
+					bystanderFlinched |= Bystander.IsFlinching;
+				}
+				EngineLoop.RunFramesUntil(() => View.EventsQueue.IsIdle);
+			}
+
+			public void Print()
+			{
+				foreach (var item in View.hudManager.Shown)
+					Console.WriteLine("HUD {0}", item);
+				if (bystanderFlinched)
+					Console.WriteLine("bystander flinched: {0}, stopped: {1}", bystanderFlinched, !Bystander.IsFlinching);
+				Console.WriteLine("target dead: {0}", Target.IsDead);
+				Console.WriteLine("owner's controller: {0}, its target: {1}, action completed: {2}",
+					Owner.characterAnimation.animator.runtimeAnimatorController, Owner.MyTarget == null ? "none" : ((Character)Owner.MyTarget).gameObject.name, completed);
+				UnityEngine.Object.Destroy(View.gameObject);
+				EngineLoop.RunFrame();
+			}
+		}
+	}
+}

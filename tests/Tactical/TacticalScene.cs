@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using Assets.Scripts.Game.Sound;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.GameParameters;
+using Game.Tactical.View;
+using UnityEngine;
+using Xunit;
+
+namespace Tests.Tactical
+{
+	/// <summary>Tests that run engine frames: alone, since the engine stand-in is one per process.</summary>
+	[CollectionDefinition("Tactical engine frames", DisableParallelization = true)]
+	public sealed class TacticalFramesCollection { }
+
+	/// <summary>
+	/// The host's part: a tactical view with the owner (Id 1) on tile (0, 0), the target (Id 2) on the tile given and a
+	/// bystander (Id 3) on the tile after it, each with the weapon controller "Rifle".
+	/// </summary>
+	public sealed class TacticalScene : IDisposable
+	{
+		public readonly TacticalViewInstance View;
+		public readonly Character Owner, Target, Bystander;
+		public readonly RuntimeAnimatorController Rifle = new RuntimeAnimatorController("Rifle", 2);
+		public readonly List<String> Completed = new List<String>();
+
+		public TacticalScene(Int32 targetX = 3, Int32 targetY = 0)
+		{
+			View = new GameObject("TacticalView").AddComponent<TacticalViewInstance>();
+			View.hudManager = View.gameObject.AddComponent<HUDManager>();
+			View.animationSoundPlayer = new AnimationSoundPlayer();
+			Owner = Add(1, 0, 0);
+			Target = Add(2, targetX, targetY);
+			Bystander = Add(3, targetX, targetY + 1);
+			Owner.OnActionCompleteCallback += (character, isActiveAction) => Completed.Add(((Character)character).gameObject.name);
+		}
+
+		Character Add(Int32 id, Int32 x, Int32 y)
+		{
+			var body = new GameObject("Character " + id);
+			body.transform.SetParent(View.transform, false);
+			body.AddComponent<Animator>();
+			body.AddComponent<CharacterMovement>();
+			var animation = body.AddComponent<CharacterAnimation>();
+			animation.torso = Child(body.transform, "Torso", new Vector3(0f, 1.2f, 0f));
+			var holders = body.AddComponent<BodyHolders>();
+			holders.RightHand = Child(animation.torso, "RightHand", new Vector3(0.3f, 0f, 0.3f));
+			holders.LeftHand = Child(animation.torso, "LeftHand", new Vector3(-0.3f, 0f, 0.3f));
+			var weapon = new GameObject("Rifle").AddComponent<Assets.Scripts.Game.ActionScripts.RangeWeapon>();
+			weapon.animatorController = Rifle;
+			weapon.transform.SetParent(holders.RightHand, false);
+			body.AddComponent<WeaponManager>().CurrentWeapon = weapon;
+			var character = body.AddComponent<Character>();
+			character.Id = id;
+			character.SetPositionOrtho(new Vector3(x, y), true);
+			animation.SetController(Rifle, "Idle", 0);
+			return character;
+		}
+
+		public static Transform Child(Transform parent, String name, Vector3 localPosition)
+		{
+			var child = new GameObject(name).transform;
+			child.SetParent(parent, false);
+			child.localPosition = localPosition;
+			return child;
+		}
+
+		/// <summary>What an ability does to the target: damage, an applied effect, a status, and its death if told.</summary>
+		public static EventTarget Hit(String id, Int32 hitPoints, Int32 armorPoints, Boolean dies)
+		{
+			var hit = new EventTarget { Id = id, HitPoints = hitPoints, ArmorPoints = armorPoints };
+			hit.appliedEffects.Add(new AppliedEffect { TargetId = id, TemplateId = "Bleeding" });
+			hit.statusEffects.Add(new StatusEffect { TargetId = id, TemplateId = "Stun", Turns = 2 });
+			if (dies)
+				hit.deathEvent = new EventWrapper { sourceId = "1", targetId = id, evt = new EntityHasDiedEvent() };
+			return hit;
+		}
+
+		public static EventWrapper AbilityEvent(String templateId, String targetId, Point position, params EventTarget[] targets)
+		{
+			var e = new AbilityIsUsedEvent { AbilityTemplateId = templateId, TargetPosition = position };
+			e.Targets.AddRange(targets);
+			return new EventWrapper { sourceId = "1", targetId = targetId, evt = e };
+		}
+
+		public T AddAbility<T>(String templateId) where T : BaseAbilityBehaviour
+		{
+			var ability = Owner.gameObject.AddComponent<T>();
+			ability.templateId = templateId;
+			ability._controller = new RuntimeAnimatorController(templateId, 2);
+			return ability;
+		}
+
+		public void Play(EventWrapper e, BaseAbilityBehaviour ability, params String[] animationEvents)
+		{
+			View.EventsQueue.AddEventToExecute(e);
+			Animate(ability, animationEvents);
+		}
+
+		/// <summary>The animator's part: once the owner plays the ability's controller, its clips fire the events half a second apart.</summary>
+		public void Animate(BaseAbilityBehaviour ability, params String[] animationEvents)
+		{
+			Assert.True(EngineLoop.RunFramesUntil(() => Owner.characterAnimation.animator.runtimeAnimatorController == ability._controller, 600));
+			foreach (var name in animationEvents)
+			{
+				EngineLoop.RunFramesUntil(() => false, 30);
+				Owner.gameObject.SendMessage(name);
+			}
+		}
+
+		public void RunUntilIdle()
+		{
+			Assert.True(EngineLoop.RunFramesUntil(() => View.EventsQueue.IsIdle, 600));
+		}
+
+		/// <summary>The HUD's shown items, as "Kind Target".</summary>
+		public List<String> Hud()
+		{
+			return View.hudManager.Shown.ConvertAll(x => x.Kind + " " + x.TargetId);
+		}
+
+		public void Dispose()
+		{
+			UnityEngine.Object.Destroy(View.gameObject);
+			EngineLoop.RunFrame();
+		}
+	}
+}
