@@ -142,6 +142,5 @@ namespace UnityEngine
 		public static Single Round(Single f) { return (Single)Math.Round(f); }
 		public static Single Abs(Single f) { return Math.Abs(f); }
 		public static Single Sqrt(Single f) { return (Single)Math.Sqrt(f); }
-		public static Single Max(Single a, Single b) { return Math.Max(a, b); }
 	}
 }
