@@ -30,7 +30,7 @@ namespace Example
 			Console.WriteLine("-- Russian Roulette");
 			var scene = new Scene(3, 0);
 			var ability = scene.Owner.gameObject.AddComponent<RussianRouletteAbilityBehaviour>();
-			ability.weapon = Scene.Prop<RangeWeapon>("Revolver").gameObject;
+			ability.weapon = TacticalViewScene.Prop<RangeWeapon>("Revolver").gameObject;
 			scene.Use(ability, "RussianRoulette", true);
 			scene.Play(ability, "OnEquipWeaponRR", "OnPrepareShotTarget", "OnShotSelfRR", "OnShotTargetRR", "OnRRComplete");
 			scene.Print();
@@ -41,7 +41,7 @@ namespace Example
 			Console.WriteLine("-- Shocker");
 			var scene = new Scene(3, 0);
 			var ability = scene.Owner.gameObject.AddComponent<ShockerAbilityBehaviiour>();
-			ability.weapon = Scene.Prop<Shocker>("Shocker");
+			ability.weapon = TacticalViewScene.Prop<Shocker>("Shocker");
 			ability.electroEffect = new GameObject("ElectroEffect");
 			scene.Use(ability, "Shocker", true);
 			scene.Play(ability, "OnEquipShocker", "OnShockerFire", "OnShockerFireStop", "OnUnEquipShocker", "OnShockerComplete");
@@ -97,72 +97,18 @@ namespace Example
 			EngineLoop.RunFrame();
 		}
 
-		/// <summary>
-		/// The scene the host builds: a tactical view with the owner (Id 1) on tile (0, 0), the target (Id 2) and a
-		/// bystander (Id 3) on the tile after the target's.
-		/// </summary>
-		sealed class Scene
+		/// <summary>The host's scene, with what the example prints of it.</summary>
+		sealed class Scene : TacticalViewScene
 		{
-			public readonly TacticalViewInstance View;
-			public readonly Character Owner, Target, Bystander;
-			readonly RuntimeAnimatorController rifle = new RuntimeAnimatorController("Rifle", 2);
 			Boolean completed, bystanderFlinched;
 
-			public Scene(Int32 targetX, Int32 targetY)
+			public Scene(Int32 targetX, Int32 targetY) : base(targetX, targetY)
 			{
-				View = new GameObject("TacticalView").AddComponent<TacticalViewInstance>();
-				View.hudManager = View.gameObject.AddComponent<HUDManager>();
-				View.animationSoundPlayer = new AnimationSoundPlayer();
-				Owner = Add(1, 0, 0);
-				Target = Add(2, targetX, targetY);
-				Bystander = Add(3, targetX, targetY + 1);
-				Target.IsEnemy = Bystander.IsEnemy = true;
 				Owner.OnActionCompleteCallback += (character, isActiveAction) =>
 				{
 					completed = true;
 					Console.WriteLine("owner OnActionComplete (active action: {0})", isActiveAction);
 				};
-			}
-
-			Character Add(Int32 id, Int32 x, Int32 y)
-			{
-				var body = new GameObject("Character " + id);
-				body.transform.SetParent(View.transform, false);
-				body.AddComponent<Animator>();
-				body.AddComponent<CharacterMovement>();
-				var animation = body.AddComponent<CharacterAnimation>();
-				animation.torso = Child(body.transform, "Torso", new Vector3(0f, 1.2f, 0f));
-				var holders = body.AddComponent<BodyHolders>();
-				holders.RightHand = Child(animation.torso, "RightHand", new Vector3(0.3f, 0f, 0.3f));
-				holders.LeftHand = Child(animation.torso, "LeftHand", new Vector3(-0.3f, 0f, 0.3f));
-				var weapon = new GameObject("Rifle").AddComponent<RangeWeapon>();
-				weapon.animatorController = rifle;
-				weapon.transform.SetParent(holders.RightHand, false);
-				body.AddComponent<WeaponManager>().CurrentWeapon = weapon;
-				var character = body.AddComponent<Character>();
-				character.Id = id;
-				character.targetAim = animation.torso;
-				character.SetPositionOrtho(new Vector3(x, y), true);
-				animation.SetController(rifle, "Idle", 0);
-				return character;
-			}
-
-			static Transform Child(Transform parent, String name, Vector3 localPosition)
-			{
-				var child = new GameObject(name).transform;
-				child.SetParent(parent, false);
-				child.localPosition = localPosition;
-				return child;
-			}
-
-			/// <summary>A prop prefab: a game object with the component and an aim point in front.</summary>
-			public static T Prop<T>(String name) where T : Component
-			{
-				var prop = new GameObject(name).AddComponent<T>();
-				var weapon = prop as RangeWeapon;
-				if (weapon != null)
-					weapon.aim = Child(prop.transform, "Muzzle", new Vector3(0f, 0f, 0.4f));
-				return prop;
 			}
 
 			/// <summary>Queues the ability event: the target takes damage, an effect, a status, and dies if told.</summary>

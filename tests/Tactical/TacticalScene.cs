@@ -14,55 +14,15 @@ namespace Tests.Tactical
 	public sealed class TacticalFramesCollection { }
 
 	/// <summary>
-	/// The host's part: a tactical view with the owner (Id 1) on tile (0, 0), the target (Id 2) on the tile given and a
-	/// bystander (Id 3) on the tile after it, each with the weapon controller "Rifle".
+	/// The host's scene (as the example builds it), taken down after each test.
 	/// </summary>
-	public sealed class TacticalScene : IDisposable
+	public sealed class TacticalScene : Example.TacticalViewScene, IDisposable
 	{
-		public readonly TacticalViewInstance View;
-		public readonly Character Owner, Target, Bystander;
-		public readonly RuntimeAnimatorController Rifle = new RuntimeAnimatorController("Rifle", 2);
 		public readonly List<String> Completed = new List<String>();
 
-		public TacticalScene(Int32 targetX = 3, Int32 targetY = 0)
+		public TacticalScene(Int32 targetX = 3, Int32 targetY = 0) : base(targetX, targetY)
 		{
-			View = new GameObject("TacticalView").AddComponent<TacticalViewInstance>();
-			View.hudManager = View.gameObject.AddComponent<HUDManager>();
-			View.animationSoundPlayer = new AnimationSoundPlayer();
-			Owner = Add(1, 0, 0);
-			Target = Add(2, targetX, targetY);
-			Bystander = Add(3, targetX, targetY + 1);
 			Owner.OnActionCompleteCallback += (character, isActiveAction) => Completed.Add(((Character)character).gameObject.name);
-		}
-
-		Character Add(Int32 id, Int32 x, Int32 y)
-		{
-			var body = new GameObject("Character " + id);
-			body.transform.SetParent(View.transform, false);
-			body.AddComponent<Animator>();
-			body.AddComponent<CharacterMovement>();
-			var animation = body.AddComponent<CharacterAnimation>();
-			animation.torso = Child(body.transform, "Torso", new Vector3(0f, 1.2f, 0f));
-			var holders = body.AddComponent<BodyHolders>();
-			holders.RightHand = Child(animation.torso, "RightHand", new Vector3(0.3f, 0f, 0.3f));
-			holders.LeftHand = Child(animation.torso, "LeftHand", new Vector3(-0.3f, 0f, 0.3f));
-			var weapon = new GameObject("Rifle").AddComponent<Assets.Scripts.Game.ActionScripts.RangeWeapon>();
-			weapon.animatorController = Rifle;
-			weapon.transform.SetParent(holders.RightHand, false);
-			body.AddComponent<WeaponManager>().CurrentWeapon = weapon;
-			var character = body.AddComponent<Character>();
-			character.Id = id;
-			character.SetPositionOrtho(new Vector3(x, y), true);
-			animation.SetController(Rifle, "Idle", 0);
-			return character;
-		}
-
-		public static Transform Child(Transform parent, String name, Vector3 localPosition)
-		{
-			var child = new GameObject(name).transform;
-			child.SetParent(parent, false);
-			child.localPosition = localPosition;
-			return child;
 		}
 
 		/// <summary>What an ability does to the target: damage, an applied effect, a status, and its death if told.</summary>
