@@ -1,6 +1,7 @@
 namespace Assets.Scripts.Game.Sound {
 	using System;
 		using System.Globalization;
+		using GameDevWare.Serialization;
 	
 	
 	public partial class SoundData {
