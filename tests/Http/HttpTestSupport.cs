@@ -40,8 +40,4 @@ namespace Tests.Http
 			return new StreamReader(response.GetResponseStream()).ReadToEnd();
 		}
 	}
-
-	/// <summary>Tests that run engine frames: alone, since the engine stand-in is one per process.</summary>
-	[CollectionDefinition("Http engine frames", DisableParallelization = true)]
-	public sealed class EngineFramesCollection { }
 }

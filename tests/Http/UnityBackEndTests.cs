@@ -11,7 +11,7 @@ using static Tests.Http.HttpTestSupport;
 namespace Tests.Http
 {
 	/// <summary>UnityWebRequestFactory and WWWRequestFactory, driven by the engine stand-in's frames.</summary>
-	[Collection("Http engine frames")]
+	[Collection("Engine frames")]
 	public class UnityBackEndTests
 	{
 		public static readonly TheoryData<String> Factories = new TheoryData<String> { nameof(UnityWebRequestFactory), nameof(WWWRequestFactory) };

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests.Sound
 {
-	[Collection("Tactical engine frames")]
+	[Collection("Engine frames")]
 	public class AnimationSoundPlayerTests
 	{
 		[Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Tactical
 {
-	[Collection("Tactical engine frames")]
+	[Collection("Engine frames")]
 	public class RussianRouletteAndShockerTests
 	{
 		static RussianRouletteAbilityBehaviour RussianRoulette(TacticalScene scene)

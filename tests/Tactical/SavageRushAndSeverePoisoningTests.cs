@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Tactical
 {
-	[Collection("Tactical engine frames")]
+	[Collection("Engine frames")]
 	public class SavageRushAndSeverePoisoningTests
 	{
 		static readonly String[] SavageRushEvents = { "OnSlaveRushEquip", "OnSlaveRushAttack", "OnSlaveRushUnEquip", "OnSlaveRushComplete" };

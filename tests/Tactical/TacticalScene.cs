@@ -9,10 +9,6 @@ using Xunit;
 
 namespace Tests.Tactical
 {
-	/// <summary>Tests that run engine frames: alone, since the engine stand-in is one per process.</summary>
-	[CollectionDefinition("Tactical engine frames", DisableParallelization = true)]
-	public sealed class TacticalFramesCollection { }
-
 	/// <summary>
 	/// The host's scene (as the example builds it), taken down after each test.
 	/// </summary>
