@@ -30,9 +30,13 @@ namespace Example
 				data = new SoundData(stream, format);
 			Console.WriteLine("{0} ({1}): {2}", path, format, Counts(data));
 
-			Console.WriteLine("GetAnimations(\"AbilityAugieAnt\"): {0} audio source(s), clips {1}", data.GetAnimations("AbilityAugieAnt").AudioSources.Count,
-				String.Join(", ", data.GetAnimations("AbilityAugieAnt").AudioSources.SelectMany(s => s.AudioClips).Select(c => c.Name)));
-			Console.WriteLine("GetAudioSourcePrefabAnimationsByName(\"AnimationAudioSource\"): Id {0}", data.GetAudioSourcePrefabAnimationsByName("AnimationAudioSource").Id);
+			if (args.Length < 2)
+			{
+				// Ids of the shipped file: a file given on the command line need not hold them.
+				Console.WriteLine("GetAnimations(\"AbilityAugieAnt\"): {0} audio source(s), clips {1}", data.GetAnimations("AbilityAugieAnt").AudioSources.Count,
+					String.Join(", ", data.GetAnimations("AbilityAugieAnt").AudioSources.SelectMany(s => s.AudioClips).Select(c => c.Name)));
+				Console.WriteLine("GetAudioSourcePrefabAnimationsByName(\"AnimationAudioSource\"): Id {0}", data.GetAudioSourcePrefabAnimationsByName("AnimationAudioSource").Id);
+			}
 			Console.WriteLine("FindAnimations(\"NoSuchAnimation\"): {0}", data.FindAnimations("NoSuchAnimation") == null ? "null" : "found");
 			try
 			{
