@@ -29,9 +29,9 @@ namespace Example
 		{
 			Console.WriteLine("-- Russian Roulette");
 			var scene = new Scene(3, 0);
-			var ability = scene.Owner.gameObject.AddComponent<RussianRouletteAbilityBehaviour>();
+			var ability = scene.AddAbility<RussianRouletteAbilityBehaviour>("RussianRoulette");
 			ability.weapon = TacticalViewScene.Prop<RangeWeapon>("Revolver").gameObject;
-			scene.Use(ability, "RussianRoulette", true);
+			scene.Use(ability, true);
 			scene.Play(ability, "OnEquipWeaponRR", "OnPrepareShotTarget", "OnShotSelfRR", "OnShotTargetRR", "OnRRComplete");
 			scene.Print();
 		}
@@ -40,10 +40,10 @@ namespace Example
 		{
 			Console.WriteLine("-- Shocker");
 			var scene = new Scene(3, 0);
-			var ability = scene.Owner.gameObject.AddComponent<ShockerAbilityBehaviiour>();
+			var ability = scene.AddAbility<ShockerAbilityBehaviiour>("Shocker");
 			ability.weapon = TacticalViewScene.Prop<Shocker>("Shocker");
 			ability.electroEffect = new GameObject("ElectroEffect");
-			scene.Use(ability, "Shocker", true);
+			scene.Use(ability, true);
 			scene.Play(ability, "OnEquipShocker", "OnShockerFire", "OnShockerFireStop", "OnUnEquipShocker", "OnShockerComplete");
 			scene.Print();
 		}
@@ -52,10 +52,10 @@ namespace Example
 		{
 			Console.WriteLine("-- Savage Rush");
 			var scene = new Scene(3, 3);
-			var ability = scene.Owner.gameObject.AddComponent<SavageRushAbilityBehaviour>();
+			var ability = scene.AddAbility<SavageRushAbilityBehaviour>("SavageRush");
 			ability.weapon_prefab = new GameObject("Claw");
 			ability._targetController = new RuntimeAnimatorController("TakeSavageRush");
-			scene.Use(ability, "SavageRush", false);
+			scene.Use(ability, false);
 			// The owner's move toward the target is pending behind the ability event: the rush plays it.
 			var move = new EventWrapper { sourceId = "1", evt = new EntityHasMovedEvent { Path = { new Point(1, 1), new Point(2, 2) } } };
 			scene.View.EventsQueue.AddEventToExecute(move);
@@ -83,8 +83,8 @@ namespace Example
 			var soundManager = new GameObject("SoundManager").AddComponent<SoundManager>();
 			Console.WriteLine("SoundManager.IsReady: {0}", SoundManager.IsReady);
 			var scene = new Scene(1, 0);
-			var ability = scene.Owner.gameObject.AddComponent<SeverePoisoningAbilityBehaviour>();
-			scene.Use(ability, "SeverePoisoning", false);
+			var ability = scene.AddAbility<SeverePoisoningAbilityBehaviour>("SeverePoisoning");
+			scene.Use(ability, false);
 			scene.Play(ability, (name) =>
 			{
 				if (name == "OnSeverePoisoningHit")
@@ -112,22 +112,10 @@ namespace Example
 			}
 
 			/// <summary>Queues the ability event: the target takes damage, an effect, a status, and dies if told.</summary>
-			public void Use(BaseAbilityBehaviour ability, String templateId, Boolean targetDies)
+			public void Use(BaseAbilityBehaviour ability, Boolean targetDies)
 			{
-				ability.templateId = templateId;
-				ability._controller = new RuntimeAnimatorController(templateId, 2);
-				var hit = new EventTarget { Id = "2", HitPoints = 30, ArmorPoints = 5 };
-				hit.appliedEffects.Add(new AppliedEffect { TargetId = "2", TemplateId = "Bleeding" });
-				hit.statusEffects.Add(new StatusEffect { TargetId = "2", TemplateId = "Stun", Turns = 2 });
-				if (targetDies)
-					hit.deathEvent = new EventWrapper { sourceId = "1", targetId = "2", evt = new EntityHasDiedEvent() };
 				var position = Target.orthoPosition;
-				View.EventsQueue.AddEventToExecute(new EventWrapper
-				{
-					sourceId = "1",
-					targetId = "2",
-					evt = new AbilityIsUsedEvent { AbilityTemplateId = templateId, TargetPosition = new Point((Int32)position.x, (Int32)position.y), Targets = { hit } },
-				});
+				View.EventsQueue.AddEventToExecute(AbilityEvent(ability.templateId, "2", new Point((Int32)position.x, (Int32)position.y), Hit("2", 30, 5, targetDies)));
 			}
 
 			public void Play(BaseAbilityBehaviour ability, params String[] animationEvents)

@@ -1,6 +1,8 @@
 using System;
 using Assets.Scripts.Game.ActionScripts;
 using Assets.Scripts.Game.Sound;
+using Evrino.MadDogs.Game.Events;
+using Evrino.MadDogs.GameParameters;
 using Game.Tactical.View;
 using UnityEngine;
 
@@ -49,6 +51,33 @@ namespace Example
 			character.SetPositionOrtho(new Vector3(x, y), true);
 			animation.SetController(Rifle, "Idle", 0);
 			return character;
+		}
+
+		/// <summary>An ability on the owner, with its template id and its own animator controller.</summary>
+		public T AddAbility<T>(String templateId) where T : BaseAbilityBehaviour
+		{
+			var ability = Owner.gameObject.AddComponent<T>();
+			ability.templateId = templateId;
+			ability._controller = new RuntimeAnimatorController(templateId, 2);
+			return ability;
+		}
+
+		/// <summary>What an ability does to the target: damage, an applied effect, a status, and its death if told.</summary>
+		public static EventTarget Hit(String id, Int32 hitPoints, Int32 armorPoints, Boolean dies)
+		{
+			var hit = new EventTarget { Id = id, HitPoints = hitPoints, ArmorPoints = armorPoints };
+			hit.appliedEffects.Add(new AppliedEffect { TargetId = id, TemplateId = "Bleeding" });
+			hit.statusEffects.Add(new StatusEffect { TargetId = id, TemplateId = "Stun", Turns = 2 });
+			if (dies)
+				hit.deathEvent = new EventWrapper { sourceId = "1", targetId = id, evt = new EntityHasDiedEvent() };
+			return hit;
+		}
+
+		public static EventWrapper AbilityEvent(String templateId, String targetId, Point position, params EventTarget[] targets)
+		{
+			var e = new AbilityIsUsedEvent { AbilityTemplateId = templateId, TargetPosition = position };
+			e.Targets.AddRange(targets);
+			return new EventWrapper { sourceId = "1", targetId = targetId, evt = e };
 		}
 
 		public static Transform Child(Transform parent, String name, Vector3 localPosition)

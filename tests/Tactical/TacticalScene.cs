@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Assets.Scripts.Game.Sound;
 using Evrino.MadDogs.Game.Events;
-using Evrino.MadDogs.GameParameters;
 using Game.Tactical.View;
 using UnityEngine;
 using Xunit;
@@ -19,32 +17,6 @@ namespace Tests.Tactical
 		public TacticalScene(Int32 targetX = 3, Int32 targetY = 0) : base(targetX, targetY)
 		{
 			Owner.OnActionCompleteCallback += (character, isActiveAction) => Completed.Add(((Character)character).gameObject.name);
-		}
-
-		/// <summary>What an ability does to the target: damage, an applied effect, a status, and its death if told.</summary>
-		public static EventTarget Hit(String id, Int32 hitPoints, Int32 armorPoints, Boolean dies)
-		{
-			var hit = new EventTarget { Id = id, HitPoints = hitPoints, ArmorPoints = armorPoints };
-			hit.appliedEffects.Add(new AppliedEffect { TargetId = id, TemplateId = "Bleeding" });
-			hit.statusEffects.Add(new StatusEffect { TargetId = id, TemplateId = "Stun", Turns = 2 });
-			if (dies)
-				hit.deathEvent = new EventWrapper { sourceId = "1", targetId = id, evt = new EntityHasDiedEvent() };
-			return hit;
-		}
-
-		public static EventWrapper AbilityEvent(String templateId, String targetId, Point position, params EventTarget[] targets)
-		{
-			var e = new AbilityIsUsedEvent { AbilityTemplateId = templateId, TargetPosition = position };
-			e.Targets.AddRange(targets);
-			return new EventWrapper { sourceId = "1", targetId = targetId, evt = e };
-		}
-
-		public T AddAbility<T>(String templateId) where T : BaseAbilityBehaviour
-		{
-			var ability = Owner.gameObject.AddComponent<T>();
-			ability.templateId = templateId;
-			ability._controller = new RuntimeAnimatorController(templateId, 2);
-			return ability;
 		}
 
 		public void Play(EventWrapper e, BaseAbilityBehaviour ability, params String[] animationEvents)
