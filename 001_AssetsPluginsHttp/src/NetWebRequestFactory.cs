@@ -235,8 +235,9 @@ namespace Assets.Plugins.Http
 						var responseMessage = new HttpResponse((HttpWebResponse)ourWebRequest.EndGetResponse(ar));
 						Log.Debug(String.Format("Request to [{1}]'{0}' is completed successfully.", ourWebRequest.RequestUri, ourWebRequest.Method));
 						// Decompression runs on the callback thread before the promise completes,
-						// so the result is already unpacked.
-						responseMessage.DecompressResponseIfNeeded();
+						// so the result is already unpacked. A failed one releases the response first.
+						try { responseMessage.DecompressResponseIfNeeded(); }
+						catch { responseMessage.Dispose(); throw; }
 						ourPromise.SetResult(responseMessage);
 					}
 					catch (WebException webException)

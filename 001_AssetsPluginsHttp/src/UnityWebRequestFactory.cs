@@ -143,11 +143,14 @@ namespace Assets.Plugins.Http
 				// A null yield waits one frame.
 				yield return null;
 			}
+			lock (this.syncLock) this.requests.Remove(unityWebRequest);
 			Log.Debug(String.Format("Request to [{1}]'{0}' is completed successfully.", unityWebRequest.url, unityWebRequest.method));
 
 			var response = new HttpResponse(unityWebRequest, downloadHandler);
-			// Decompression runs inside the coroutine, on the thread that drives it.
-			response.DecompressResponseIfNeeded();
+			// Decompression runs inside the coroutine, on the thread that drives it. A failed one
+			// releases the response first.
+			try { response.DecompressResponseIfNeeded(); }
+			catch { response.Dispose(); throw; }
 			yield return response;
 		}
 		private IEnumerable BufferStreamAsync(Stream content)
@@ -169,7 +172,7 @@ namespace Assets.Plugins.Http
 				// Reads from the current position to the end, and a single read must fill the
 				// array. Example: Length 1000 at Position 200 gives an 800-byte array.
 				rawData = new byte[content.Length - content.Position];
-				var readAsync = content.BeginRead(rawData, 0, rawData.Length, ar => content.EndRead(ar), null);
+				var readAsync = content.BeginRead(rawData, 0, rawData.Length, null, null);
 				yield return readAsync;
 				var read = content.EndRead(readAsync);
 				if (read != rawData.Length) throw new InvalidOperationException("Failed to read all bytes from stream.");
@@ -182,7 +185,7 @@ namespace Assets.Plugins.Http
 				Int32 read;
 				do
 				{
-					var readAsync = content.BeginRead(buffer, 0, buffer.Length, ar => content.EndRead(ar), null);
+					var readAsync = content.BeginRead(buffer, 0, buffer.Length, null, null);
 					yield return readAsync;
 					read = content.EndRead(readAsync);
 					if (read > 0) tmpStream.Write(buffer, 0, read);

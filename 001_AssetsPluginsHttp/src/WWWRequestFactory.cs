@@ -106,6 +106,8 @@ namespace Assets.Plugins.Http
 
 			// Each request gets its own component. Its Update drives completion and timeout.
 			var requestObject = GlobalObject.AddComponent<WWWRequestObject>();
+			// Components destroyed since the last request compare equal to null and leave the set.
+			requests.RemoveWhere(r => r == null);
 			requests.Add(requestObject);
 			return requestObject.BeginRequest(wwwObject, method, Timeout);
 		}
@@ -133,12 +135,14 @@ namespace Assets.Plugins.Http
 			}
 			else
 			{
-				// Sized from the current position to the end. The stream is disposed after the
-				// read.
+				// Sized from the current position to the end and read until full, since one Read may
+				// return fewer bytes. The stream is disposed after the read.
 				bytes = new Byte[content.Length - content.Position];
 				using (content)
 				{
-					content.Read(bytes, 0, bytes.Length);
+					var offset = 0;
+					var read = 0;
+					while (offset < bytes.Length && (read = content.Read(bytes, offset, bytes.Length - offset)) > 0) offset += read;
 				}
 			}
 			return bytes;

@@ -39,6 +39,49 @@ namespace Tests.Http
 		}
 
 		[Fact]
+		public void UnityWebRequest_PostsTheRestOfASeekableStreamAndAForwardOnlyStream()
+		{
+			var factory = new UnityWebRequestFactory();
+			var rest = new MemoryStream(Encoding.UTF8.GetBytes("skip posted rest"));
+			rest.Position = 5;
+
+			Assert.Equal("posted rest", Body(RunFrames(factory.Post(Server.Url("echo"), rest, null, HttpRequestOptions.None))));
+			Assert.Equal("posted forward", Body(RunFrames(factory.Post(Server.Url("echo"), new ForwardOnlyStream("posted forward"), null, HttpRequestOptions.None))));
+		}
+
+		[Fact]
+		public void UnityWebRequest_Abort_LeavesFinishedRequestsAlone()
+		{
+			HttpClient.IHttpRequestFactory factory = new UnityWebRequestFactory();
+			var url = Server.Url("plain?key=" + Guid.NewGuid());
+			RunFrames(factory.Get(url, null, HttpRequestOptions.None));
+			var log = new StringWriter();
+			var console = Console.Out;
+			Console.SetOut(log);
+			try { factory.Abort(); }
+			finally { Console.SetOut(console); }
+
+			Assert.DoesNotContain(url.AbsoluteUri, log.ToString());
+		}
+
+		/// <summary>A stream read only forward, as a network stream is: no length, no seeking.</summary>
+		private sealed class ForwardOnlyStream : Stream
+		{
+			private readonly Stream inner;
+			public ForwardOnlyStream(String text) { inner = new MemoryStream(Encoding.UTF8.GetBytes(text)); }
+			public override Boolean CanRead { get { return true; } }
+			public override Boolean CanSeek { get { return false; } }
+			public override Boolean CanWrite { get { return false; } }
+			public override Int64 Length { get { throw new NotSupportedException(); } }
+			public override Int64 Position { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+			public override Int32 Read(Byte[] buffer, Int32 offset, Int32 count) { return inner.Read(buffer, offset, count); }
+			public override void Flush() { }
+			public override Int64 Seek(Int64 offset, SeekOrigin origin) { throw new NotSupportedException(); }
+			public override void SetLength(Int64 value) { throw new NotSupportedException(); }
+			public override void Write(Byte[] buffer, Int32 offset, Int32 count) { throw new NotSupportedException(); }
+		}
+
+		[Fact]
 		public void Www_PastItsTimeout_FailsWithTimeout()
 		{
 			HttpClient.IHttpRequestFactory factory = new WWWRequestFactory { Timeout = TimeSpan.FromMilliseconds(200) };

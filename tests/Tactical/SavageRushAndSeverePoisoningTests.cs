@@ -114,6 +114,25 @@ namespace Tests.Tactical
 			}
 		}
 
+		[Fact]
+		public void SavageRush_LeavesAKilledTargetOnItsDeathAfterTheTimer()
+		{
+			using (var scene = new TacticalScene(1, 0))
+			{
+				var ability = SavageRush(scene);
+				scene.Play(TacticalScene.AbilityEvent("SavageRush", "2", new Point(1, 0), TacticalScene.Hit("2", 30, 5, true)), ability, SavageRushEvents);
+				var attackTime = Time.time;
+				scene.RunUntilIdle();
+				Assert.True(scene.Target.IsDead);
+
+				EngineLoop.RunFramesUntil(() => Time.time >= attackTime + 5.5f);
+				var animator = scene.Target.characterAnimation.animator;
+				Assert.Same(TakeRush, animator.runtimeAnimatorController);
+				Assert.Equal(Animator.StringToHash(scene.Target.deathNode), animator.GetCurrentAnimatorStateInfo(0).shortNameHash);
+				Assert.False(scene.Target.weapons.CurrentWeapon.Visible);
+			}
+		}
+
 		static SeverePoisoningAbilityBehaviour SeverePoisoning(TacticalScene scene, out EventWrapper e)
 		{
 			e = TacticalScene.AbilityEvent("SeverePoisoning", "2", new Point(1, 0), TacticalScene.Hit("2", 30, 5, false));

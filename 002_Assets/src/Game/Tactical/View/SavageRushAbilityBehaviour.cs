@@ -172,11 +172,13 @@ namespace Game.Tactical.View
             }
 
             // The target plays its reaction on _targetController. A timer, not the sequence, puts
-            // it back 5.2 s after this event.
+            // it back 5.2 s after this event, unless its queued death has played by then.
             target.characterAnimation.animator.runtimeAnimatorController = _targetController; 
             target.weapons.VisibilityWeapon(false);
             MonoBehaviourExtend.WaitTime(this, () =>
             {
+                if (target.IsDead)
+                    return;
                 // Reads the target's current weapon when the timer fires, not when the attack
                 // event fires.
                 target.characterAnimation.SetController(target.weapons.CurrentWeapon.controller, baseAnimationNode, 0);
