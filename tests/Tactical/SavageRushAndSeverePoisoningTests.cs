@@ -121,11 +121,12 @@ namespace Tests.Tactical
 			{
 				var ability = SavageRush(scene);
 				scene.Play(TacticalScene.AbilityEvent("SavageRush", "2", new Point(1, 0), TacticalScene.Hit("2", 30, 5, true)), ability, SavageRushEvents);
-				var attackTime = Time.time;
+				// Taken after the last event, so the wait below runs past the attack's 5.2 s timer.
+				var lastEventTime = Time.time;
 				scene.RunUntilIdle();
 				Assert.True(scene.Target.IsDead);
 
-				EngineLoop.RunFramesUntil(() => Time.time >= attackTime + 5.5f);
+				EngineLoop.RunFramesUntil(() => Time.time >= lastEventTime + 5.5f);
 				var animator = scene.Target.characterAnimation.animator;
 				Assert.Same(TakeRush, animator.runtimeAnimatorController);
 				Assert.Equal(Animator.StringToHash(scene.Target.deathNode), animator.GetCurrentAnimatorStateInfo(0).shortNameHash);
