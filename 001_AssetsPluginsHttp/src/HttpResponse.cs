@@ -151,7 +151,7 @@ namespace Assets.Plugins.Http
 				this.Cookies = new System.Net.CookieCollection();
 			}
 			this.Method = method;
-			this.ProtocolVersion = new Version(1, 1);
+			this.ProtocolVersion = HttpVersion.Version11;
 			this.Server = this.Headers[HttpResponseHeader.Server];
 
 			// Only a finished request with no error gets a body. WWW gives no status code here, so
@@ -207,7 +207,7 @@ namespace Assets.Plugins.Http
 				this.Cookies = new System.Net.CookieCollection();
 			}
 			this.Method = unityWebRequest.method;
-			this.ProtocolVersion = new Version(1, 1);
+			this.ProtocolVersion = HttpVersion.Version11;
 			// Set early from the response code. The failure branch below replaces it with 500.
 			this.StatusCode = (HttpStatusCode)unityWebRequest.responseCode;
 			this.Server = this.Headers[HttpResponseHeader.Server];
@@ -228,7 +228,6 @@ namespace Assets.Plugins.Http
 					this.responseStream = Stream.Null;
 					this.ContentLength = 0;
 				}
-				this.StatusCode = (HttpStatusCode)unityWebRequest.responseCode;
 				this.StatusDescription = "OK";
 			}
 			else

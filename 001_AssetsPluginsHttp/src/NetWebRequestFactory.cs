@@ -173,11 +173,11 @@ namespace Assets.Plugins.Http
 				using (content)
 				using (var requestStream = request.GetRequestStream())
 				{
-					var rentedBuffer = new Byte[8 * 1024];
+					var buffer = new Byte[8 * 1024];
 					var read = 0;
-					while ((read = content.Read(rentedBuffer, 0, rentedBuffer.Length)) > 0)
+					while ((read = content.Read(buffer, 0, buffer.Length)) > 0)
 					{
-						requestStream.Write(rentedBuffer, 0, read);
+						requestStream.Write(buffer, 0, read);
 					}
 				}
 				
@@ -248,9 +248,9 @@ namespace Assets.Plugins.Http
 					{
 						webRequestException = new WebException("An socked exception occurred while trying to make HTTP request.", socketException, WebExceptionStatus.ConnectFailure, null);
 					}
-					catch (Exception invalidOperationException)
+					catch (Exception exception)
 					{
-						webRequestException = new WebException("An unknown error occurred while performing HTTP request.", invalidOperationException, WebExceptionStatus.UnknownError, null);
+						webRequestException = new WebException("An unknown error occurred while performing HTTP request.", exception, WebExceptionStatus.UnknownError, null);
 					}
 					finally
 					{

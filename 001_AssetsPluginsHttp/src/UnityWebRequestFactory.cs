@@ -51,7 +51,7 @@ namespace Assets.Plugins.Http
 		/// </summary>
 		/// <param name="address">URL</param>
 		/// <param name="headers">Optional. HTTP Headers. Default value is <c>null</c>.</param>
-		/// <returns><see cref="IPromise{TResult}"/></returns>
+		/// <returns><see cref="Promise{T}"/></returns>
 		public Promise<HttpResponse> Get(Uri address, NameValueCollection headers, HttpRequestOptions options)
 		{
 			// CreateRequest yields the HttpResponse as its final value.
@@ -63,7 +63,7 @@ namespace Assets.Plugins.Http
 		/// <param name="address">URL</param>
 		/// <param name="headers">Optional. HTTP Headers. Default value is <c>null</c>.</param>
 		/// <param name="content">Optional. HTTP request content.</param>
-		/// <returns><see cref="IPromise{TResult}"/></returns>
+		/// <returns><see cref="Promise{T}"/></returns>
 		public Promise<HttpResponse> Post(Uri address, Stream content, NameValueCollection headers, HttpRequestOptions options)
 		{
 			return new Coroutine<HttpResponse>(CreateRequest(address, "POST", content, headers, options));

@@ -45,7 +45,7 @@ namespace Assets.Plugins.Http
 		/// </summary>
 		/// <param name="address">URL</param>
 		/// <param name="headers">Optional. HTTP Headers. Default value is <c>null</c>.</param>
-		/// <returns><see cref="IPromise{TResult}"/></returns>
+		/// <returns><see cref="Promise{T}"/></returns>
 		Promise<HttpResponse> HttpClient.IHttpRequestFactory.Get(Uri address, NameValueCollection headers, HttpRequestOptions options)
 		{
 			return CreateRequest(address, "GET", null, headers, options);
@@ -56,7 +56,7 @@ namespace Assets.Plugins.Http
 		/// <param name="address">URL</param>
 		/// <param name="headers">Optional. HTTP Headers. Default value is <c>null</c>.</param>
 		/// <param name="content">Optional. HTTP request content.</param>
-		/// <returns><see cref="IPromise{TResult}"/></returns>
+		/// <returns><see cref="Promise{T}"/></returns>
 		Promise<HttpResponse> HttpClient.IHttpRequestFactory.Post(Uri address, Stream content, NameValueCollection headers, HttpRequestOptions options)
 		{
 			return CreateRequest(address, "POST", content, headers, options);
@@ -80,7 +80,7 @@ namespace Assets.Plugins.Http
 			Log.Debug(String.Format("Starting a new '{0}' request to '{1}'", method, resourceUri));
 
 			WWW wwwObject = null;
-			var wwwHeaders = ConvertHeadersToHashtable(headers);
+			var wwwHeaders = ConvertHeadersToDictionary(headers);
 			// WWW supports only GET and POST. The method is compared case-insensitively and any
 			// other method throws.
 			if (String.Equals("POST", method, StringComparison.InvariantCultureIgnoreCase))
@@ -97,7 +97,7 @@ namespace Assets.Plugins.Http
 				wwwHeaders?.Remove("Content-Length");
 				if (content != null) Log.WarnFormat("Request content was ignored during GET request to {0}. This is UnityEngine.WWW limitation.", resourceUri);
 				// Null data makes WWW issue a GET.
-				wwwObject = new WWW(resourceUri, (Byte[])null, wwwHeaders);
+				wwwObject = new WWW(resourceUri, null, wwwHeaders);
 			}
 			else
 			{
@@ -112,7 +112,7 @@ namespace Assets.Plugins.Http
 			return requestObject.BeginRequest(wwwObject, method, Timeout);
 		}
 
-		private Dictionary<String, String> ConvertHeadersToHashtable(NameValueCollection headers)
+		private Dictionary<String, String> ConvertHeadersToDictionary(NameValueCollection headers)
 		{
 			if (headers == null) return null;
 

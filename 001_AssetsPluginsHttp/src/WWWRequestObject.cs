@@ -38,10 +38,10 @@ namespace Assets.Plugins.Http
 		private void Update()
 		{
 			// The deadline counts only while the WWW is unfinished and the promise is still open.
-			var timeout = this.wwwObject != null && !this.wwwObject.isDone && !responsePromise.IsCompleted && DateTime.UtcNow > this.timeoutTime;
+			var timedOut = this.wwwObject != null && !this.wwwObject.isDone && !responsePromise.IsCompleted && DateTime.UtcNow > this.timeoutTime;
 			var fulfilled = this.wwwObject != null && this.wwwObject.isDone && !responsePromise.IsCompleted;
 			// A request that finished wins over an expired deadline in the same frame.
-			if (!fulfilled && timeout)
+			if (!fulfilled && timedOut)
 			{
 				var timeoutException = new WebException("Request timeout.", new TimeoutException(), WebExceptionStatus.Timeout, null);
 				Log.Warn(String.Format("Request to [{1}]'{0}' is completed with error:{2}{3}.", this.RequestUri, this.Method, Environment.NewLine, timeoutException.Message));
