@@ -144,22 +144,22 @@ namespace Game.Tactical.View
                 cacheInfo.Info = data;
         }
 
-        public SequenceOfAction Death(Vector3 vAttak, bool useCustomDeathAnim = false, float destroyTime = 0f)
+        public SequenceOfAction Death(Vector3 fromOrtho, bool useCustomDeathAnim = false, float destroyTime = 0f)
         {
             SequenceOfAction action = new SequenceOfAction();
             action.Add(new SequenceOfAction.QAction(() =>
             {
-                Die(vAttak, useCustomDeathAnim, destroyTime);
+                Die(fromOrtho, useCustomDeathAnim, destroyTime);
                 return SequenceOfAction.ActionStatus.NextFrame;
             }));
             return action;
         }
 
         /// <summary>Turns to the attacker, plays the death animation, hides the HUD; destroyed after destroyTime if it is set.</summary>
-        public void Die(Vector3 vAttak, bool useCustomDeathAnim = false, float destroyTime = 0f)
+        public void Die(Vector3 fromOrtho, bool useCustomDeathAnim = false, float destroyTime = 0f)
         {
             IsDead = true;
-            RotateImmediately(vAttak);
+            RotateImmediately(fromOrtho);
             characterAnimation.animator.Play(useCustomDeathAnim ? customDeathNode : deathNode, 0, 0f);
             HUD.Visible = false;
             if (destroyTime > 0f)
@@ -210,9 +210,9 @@ namespace Game.Tactical.View
             characterAnimation.PlayHit();
         }
 
-        public void Flinch(Vector3 fromOrtho, DamageType damageType, AttackType attackType, bool rotateToAttaker = true)
+        public void Flinch(Vector3 fromOrtho, DamageType damageType, AttackType attackType, bool rotateToAttacker = true)
         {
-            if (rotateToAttaker)
+            if (rotateToAttacker)
                 RotateImmediately(fromOrtho);
             IsFlinching = true;
             characterAnimation.animator.Play(flinchNode, 0, 0f);

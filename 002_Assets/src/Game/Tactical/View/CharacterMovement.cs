@@ -55,21 +55,20 @@ namespace Game.Tactical.View
 
             foreach (Vector3 point in pathpoints)
             {
-                Vector3 tile = point;
                 action.Add(new SequenceOfAction.QAction(() =>
                 {
-                    targetOrthoPosition = tile;
-                    Vector3 unit = TileMath.OrthoToUnit(tile);
-                    transform.localRotation = Quaternion.Euler(0f, TileMath.GetSideAngle(orthoPosition, tile, TileMath.Forward), 0f);
+                    targetOrthoPosition = point;
+                    Vector3 unit = TileMath.OrthoToUnit(point);
+                    transform.localRotation = Quaternion.Euler(0f, TileMath.GetSideAngle(orthoPosition, point, TileMath.Forward), 0f);
                     float speed = (IsForceRun ? runSpeed : walkSpeed) * TileMath.TileSize;
                     transform.localPosition = Vector3.MoveTowards(transform.localPosition, unit, speed * Time.deltaTime);
                     if (transform.localPosition != unit)
                         return SequenceOfAction.ActionStatus.Repeat;
 
                     prevOrthoPosition = orthoPosition;
-                    orthoPosition = tile;
+                    orthoPosition = point;
                     if (OnStep != null)
-                        OnStep(tile);
+                        OnStep(point);
                     return SequenceOfAction.ActionStatus.Next;
                 }));
             }

@@ -20,10 +20,10 @@ namespace Game.Tactical.View
 
         void Hit(Vector3 fromOrtho, DamageType damageType, AttackType attackType, float damage);
         /// <summary>
-        /// Callers that omit rotateToAttaker get true. C# bakes this default into each call site at
+        /// Callers that omit rotateToAttacker get true. C# bakes this default into each call site at
         /// compile time.
         /// </summary>
-        void Flinch(Vector3 fromOrtho, DamageType damageType, AttackType attackType, bool rotateToAttaker = true);
+        void Flinch(Vector3 fromOrtho, DamageType damageType, AttackType attackType, bool rotateToAttacker = true);
         void StopFlinch();
         event OnActionCompleteEvent OnActionCompleteCallback;
         void UpdateCoverState();

@@ -25,8 +25,8 @@ namespace Game.Tactical.View
         /// Death hands back a SequenceOfAction for the caller to run. Die takes the same arguments
         /// but returns nothing.
         /// </summary>
-        SequenceOfAction Death(Vector3 vAttak, bool useCustomDeathAnim = false, float destroyTime = 0f);
-        void Die(Vector3 vAttak, bool useCustomDeathAnim = false, float destroyTime = 0f);
+        SequenceOfAction Death(Vector3 fromOrtho, bool useCustomDeathAnim = false, float destroyTime = 0f);
+        void Die(Vector3 fromOrtho, bool useCustomDeathAnim = false, float destroyTime = 0f);
         Vector3 GetLocalPosition();
         void SetLocalPosition(Vector3 pos, bool first = false);
         void SetPositionOrtho(Vector3 ortho, bool first = false);

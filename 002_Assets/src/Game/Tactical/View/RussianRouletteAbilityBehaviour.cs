@@ -29,10 +29,9 @@ namespace Game.Tactical.View
             ActivatedAbility = true;
             ICharacter card = GetOwnerAsCharacter();
 
-            var targetId = evt.targetId;
             // int.Parse throws on a non-numeric id. An unknown entity gives an empty sequence, and
             // no steps run.
-            IDynamicObject target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(targetId));
+            IDynamicObject target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(evt.targetId));
             if (target == null)
                 return new SequenceOfAction();
             effects = ExtractAbilityEffects(evt);
@@ -75,8 +74,7 @@ namespace Game.Tactical.View
             #region Rotation
             action.Add(new SequenceOfAction.QAction(() =>
             {
-                Vector3 owner = Owner.orthoPosition;
-                angle = TileMath.GetSideAngle(owner, targetOrthoPosition, TileMath.Forward);
+                angle = TileMath.GetSideAngle(Owner.orthoPosition, targetOrthoPosition, TileMath.Forward);
                 card.RotateImmediately(angle);
 
                 return SequenceOfAction.ActionStatus.Next;
@@ -102,12 +100,12 @@ namespace Game.Tactical.View
             #region Aiming
             action.Add(new SequenceOfAction.QAction(() =>
             {
-                AnimatorLayerState[] layer = card.characterAnimation.GetCurrentStateAndPlay(attackAimNode, attackLayer, 0.54f);
+                AnimatorLayerState[] layerStates = card.characterAnimation.GetCurrentStateAndPlay(attackAimNode, attackLayer, 0.54f);
                 // The aim point is turned into the tactical view's local space before the rotation
                 // is worked out.
                 Vector3 coord = TacticalViewInstance.Instance.transform.InverseTransformPoint(target.TargetAim.position);
                 aimingRotation = card.characterAnimation.GetTargetRotation(coord, tempWeapon.Aim);
-                card.characterAnimation.SetAnimationState(layer);
+                card.characterAnimation.SetAnimationState(layerStates);
                 return SequenceOfAction.ActionStatus.Next;
             }));
 
@@ -127,7 +125,7 @@ namespace Game.Tactical.View
              
             #endregion
 
-            #region Restor
+            #region Restore
             action.Add(new SequenceOfAction.QAction(() => {
                 card.weapons.VisibilityWeapon(true);
                 card.characterAnimation.SetController(card.weapons.CurrentWeapon.controller, baseAnimationNode, 0);
@@ -189,7 +187,7 @@ namespace Game.Tactical.View
 
                 TacticalViewInstance.Instance.hudManager.ShowAbilityLighting(target.Id, false);
                
-                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, target.Id.ToString(), HUDManager.AbilityTypeEffect.Negative);
+                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, target.Id, HUDManager.AbilityTypeEffect.Negative);
 
                 if (target.appliedEffects.Count > 0)
                     foreach (var effect in target.appliedEffects)
@@ -241,7 +239,7 @@ namespace Game.Tactical.View
 
                 TacticalViewInstance.Instance.hudManager.ShowAbilityLighting(target.Id, false);
                 
-                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, target.Id.ToString(), HUDManager.AbilityTypeEffect.Negative);
+                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, target.Id, HUDManager.AbilityTypeEffect.Negative);
 
                 if (target.appliedEffects.Count > 0)
                     foreach (var effect in target.appliedEffects)

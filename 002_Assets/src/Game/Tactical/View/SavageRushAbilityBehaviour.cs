@@ -27,9 +27,8 @@ namespace Game.Tactical.View
             ActivatedAbility = true;
             ICharacter card = GetOwnerAsCharacter();
 
-            var targetId = evt.targetId;
             // A target that is not an ICharacter gives an empty sequence.
-            target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(targetId)) as ICharacter;
+            target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(evt.targetId)) as ICharacter;
            
             if (target == null)
                 return new SequenceOfAction();
@@ -69,11 +68,10 @@ namespace Game.Tactical.View
 
             #endregion
             action.Add(PlayUseSound());
-            #region RotationAndEquip
+            #region Rotation
             action.Add(new SequenceOfAction.QAction(() =>
             {
-                Vector3 owner = Owner.orthoPosition;
-                angle = TileMath.GetSideAngle(owner, targetOrthoPosition, TileMath.Forward);
+                angle = TileMath.GetSideAngle(Owner.orthoPosition, targetOrthoPosition, TileMath.Forward);
                 card.RotateImmediately(angle);
 
                 return SequenceOfAction.ActionStatus.Next;
@@ -147,28 +145,28 @@ namespace Game.Tactical.View
             if (!ActivatedAbility)
                 return;
 
-            foreach (var targets in effects.targets)
+            foreach (var eventTarget in effects.targets)
             {
                 // A critical strike is shown only when the hit did not miss.
-                TacticalViewInstance.Instance.hudManager.ShowWeaponHudInfo(targets.Id, targets.IsCriticalStrike
-                 && !targets.IsMissing, targets.IsMissing, true);
+                TacticalViewInstance.Instance.hudManager.ShowWeaponHudInfo(eventTarget.Id, eventTarget.IsCriticalStrike
+                 && !eventTarget.IsMissing, eventTarget.IsMissing, true);
 
-                if (targets.HitPoints != 0 || targets.ArmorPoints != 0)
-                    TacticalViewInstance.Instance.hudManager.VisualizeDamage(targets.Id, Owner.Id.ToString(), 
-                        targets.HitPoints, targets.ArmorPoints,
+                if (eventTarget.HitPoints != 0 || eventTarget.ArmorPoints != 0)
+                    TacticalViewInstance.Instance.hudManager.VisualizeDamage(eventTarget.Id, Owner.Id.ToString(), 
+                        eventTarget.HitPoints, eventTarget.ArmorPoints,
                         DamageType.SingleHit, AttackType.Attack1); 
 
-                if (targets.appliedEffects.Count > 0)
-                    foreach (var effect in targets.appliedEffects)
+                if (eventTarget.appliedEffects.Count > 0)
+                    foreach (var effect in eventTarget.appliedEffects)
                         TacticalViewInstance.Instance.hudManager.ShowAppliedEffects(effect);
 
-                if (targets.statusEffects.Count > 0)
-                    foreach (var status in targets.statusEffects)
+                if (eventTarget.statusEffects.Count > 0)
+                    foreach (var status in eventTarget.statusEffects)
                         TacticalViewInstance.Instance.hudManager.UpdateStatusEffect(status);
 
 
-                if (targets.deathEvent != null)
-                    TacticalViewInstance.Instance.EventsQueue.AddEventToExecute(targets.deathEvent);
+                if (eventTarget.deathEvent != null)
+                    TacticalViewInstance.Instance.EventsQueue.AddEventToExecute(eventTarget.deathEvent);
             }
 
             // The target plays its reaction on _targetController. A timer, not the sequence, puts

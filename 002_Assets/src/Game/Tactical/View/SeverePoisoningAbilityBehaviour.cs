@@ -24,8 +24,7 @@ namespace Game.Tactical.View
             ActivatedAbility = true;
             ICharacter card = GetOwnerAsCharacter();
 
-            var targetId = evt.targetId;
-            target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(targetId)) as ICharacter;
+            target = TacticalViewInstance.Instance.GetEntityByID(int.Parse(evt.targetId)) as ICharacter;
            
             if (target == null)
                 return new SequenceOfAction();
@@ -93,29 +92,28 @@ namespace Game.Tactical.View
             if (!ActivatedAbility)
                 return;
 
-            // Here target is the loop's EventTarget, which hides the target field.
-            foreach (var target in effects.targets)
+            foreach (var eventTarget in effects.targets)
             {
-                if (target.HitPoints != 0 || target.ArmorPoints != 0)
-                    TacticalViewInstance.Instance.hudManager.VisualizeDamage(target.Id, Owner.Id.ToString(), 
-                        target.HitPoints, target.ArmorPoints,
+                if (eventTarget.HitPoints != 0 || eventTarget.ArmorPoints != 0)
+                    TacticalViewInstance.Instance.hudManager.VisualizeDamage(eventTarget.Id, Owner.Id.ToString(), 
+                        eventTarget.HitPoints, eventTarget.ArmorPoints,
                         DamageType.Fist, AttackType.HitInStomach);
 
-                TacticalViewInstance.Instance.hudManager.ShowAbilityLighting(target.Id, false);
+                TacticalViewInstance.Instance.hudManager.ShowAbilityLighting(eventTarget.Id, false);
 
-                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, target.Id.ToString(), HUDManager.AbilityTypeEffect.Negative);
+                TacticalViewInstance.Instance.hudManager.ShowAbilityHudInfo(e, eventTarget.Id, HUDManager.AbilityTypeEffect.Negative);
 
-                if (target.appliedEffects.Count > 0)
-                    foreach (var effect in target.appliedEffects)
+                if (eventTarget.appliedEffects.Count > 0)
+                    foreach (var effect in eventTarget.appliedEffects)
                         TacticalViewInstance.Instance.hudManager.ShowAppliedEffects(effect);
                    
-                if (target.statusEffects.Count > 0)
-                    foreach (var status in target.statusEffects)
+                if (eventTarget.statusEffects.Count > 0)
+                    foreach (var status in eventTarget.statusEffects)
                         TacticalViewInstance.Instance.hudManager.UpdateStatusEffect(status);
                   
 
-                if (target.deathEvent != null)
-                    TacticalViewInstance.Instance.EventsQueue.AddEventToExecute(target.deathEvent);
+                if (eventTarget.deathEvent != null)
+                    TacticalViewInstance.Instance.EventsQueue.AddEventToExecute(eventTarget.deathEvent);
             }
             // The sound plays only once the SoundManager is ready.
             if (Assets.Scripts.Game.Sound.SoundManager.IsReady)

@@ -22,7 +22,7 @@ namespace Game.Tactical.View
         private Shocker tempWeapon;
         private AbilityIsUsedEvent e;
         private IDynamicObject target;
-        private GameObject _eEffect; 
+        private GameObject _electroEffectInstance; 
 
 
         public override SequenceOfAction Use(EventWrapper evt)
@@ -69,8 +69,7 @@ namespace Game.Tactical.View
             #region Rotation
             action.Add(new SequenceOfAction.QAction(() =>
             {
-                Vector3 owner = Owner.orthoPosition;
-                angle = TileMath.GetSideAngle(owner, targetOrthoPosition, TileMath.Forward);
+                angle = TileMath.GetSideAngle(Owner.orthoPosition, targetOrthoPosition, TileMath.Forward);
                 card.RotateImmediately(angle);
 
                 return SequenceOfAction.ActionStatus.Next;
@@ -93,9 +92,9 @@ namespace Game.Tactical.View
             #region Aiming
             action.Add(new SequenceOfAction.QAction(() =>
             {   
-                AnimatorLayerState[] layer = card.characterAnimation.GetCurrentStateAndPlay(attackAimNode, attackLayer, 1f);  
+                AnimatorLayerState[] layerStates = card.characterAnimation.GetCurrentStateAndPlay(attackAimNode, attackLayer, 1f);  
                 aimingRotation = card.characterAnimation.GetTargetRotation(targetPosition, tempWeapon.transform);
-                card.characterAnimation.SetAnimationState(layer);
+                card.characterAnimation.SetAnimationState(layerStates);
 
                 return SequenceOfAction.ActionStatus.Next;
             }));
@@ -123,7 +122,7 @@ namespace Game.Tactical.View
              
             #endregion
 
-            #region Restor
+            #region Restore
             action.Add(new SequenceOfAction.QAction(() =>
             {
                 // RotateTorsoToIdle supplies the status, so the restore waits until the torso is
@@ -165,9 +164,9 @@ namespace Game.Tactical.View
             tempWeapon.Fire(targetOrthoPosition);
               // Parented to the tactical view and placed on the target tile, with no rotation in
               // world space.
-              _eEffect = GameObject.Instantiate(electroEffect, TacticalViewInstance.Instance.transform);
-            _eEffect.transform.localPosition = TileMath.OrthoToUnit(targetOrthoPosition);
-            _eEffect.transform.rotation = Quaternion.identity;
+              _electroEffectInstance = GameObject.Instantiate(electroEffect, TacticalViewInstance.Instance.transform);
+            _electroEffectInstance.transform.localPosition = TileMath.OrthoToUnit(targetOrthoPosition);
+            _electroEffectInstance.transform.rotation = Quaternion.identity;
 
             if (target != null)
             {
@@ -204,7 +203,7 @@ namespace Game.Tactical.View
             tempWeapon.Stop();
 
             // The electro effect lives only between OnShockerFire and OnShockerFireStop.
-            GameObject.Destroy(_eEffect);
+            GameObject.Destroy(_electroEffectInstance);
         }
 
         void OnEquipShocker()
