@@ -15,7 +15,6 @@ namespace Assets.Scripts.Game.Sound {
                 // whatever the constructor gave it, because nothing here records which fields were
                 // seen.
                 Ambient instance = new Ambient();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -50,7 +49,6 @@ namespace Assets.Scripts.Game.Sound {
                                 // Advance past the value so the loop condition sees the next
                                 // member name or the end of the object.
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             // A name of matching length but different spelling, such as "ID",
@@ -179,7 +177,6 @@ namespace Assets.Scripts.Game.Sound {
                 // Reads one AudioClipAnimations by the same rules as ReadAmbient. Only Id rejects
                 // null; Name may be null or absent, and every other member is skipped.
                 AudioClipAnimations instance = new AudioClipAnimations();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -197,7 +194,6 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 instance.Id = this.Node.AsString;
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             this.ReadAny(true);
@@ -233,7 +229,6 @@ namespace Assets.Scripts.Game.Sound {
                 // Reads one AudioSourcePrefabAnimations. Unlike the clip entities, Name is
                 // required here: a null Name throws instead of being skipped.
                 AudioSourcePrefabAnimations instance = new AudioSourcePrefabAnimations();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -251,7 +246,6 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 instance.Id = this.Node.AsString;
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             this.ReadAny(true);
@@ -287,7 +281,6 @@ namespace Assets.Scripts.Game.Sound {
                 // four random bounds and AudioSourcePrefab reject null. Delay, FadeIn, FadeOut,
                 // MixerGroup and DisplayName accept null and then keep their prior values.
                 AudioSourceAnimations instance = new AudioSourceAnimations();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -305,7 +298,6 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 instance.Id = this.Node.AsString;
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             this.ReadAny(true);
@@ -323,7 +315,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.Pitch = ((float)(this.Node.AsSingle));
+                                instance.Pitch = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -341,7 +333,7 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 // A number is wrapped into the nullable member, so a given value
                                 // of 0 is stored as 0 rather than skipped.
-                                instance.Delay = ((System.Nullable<System.Single>)(((float)(this.Node.AsSingle))));
+                                instance.Delay = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -357,7 +349,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.Volume = ((float)(this.Node.AsSingle));
+                                instance.Volume = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -371,7 +363,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.FadeIn = ((System.Nullable<System.Single>)(((float)(this.Node.AsSingle))));
+                                instance.FadeIn = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -388,7 +380,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.FadeOut = ((System.Nullable<System.Single>)(((float)(this.Node.AsSingle))));
+                                instance.FadeOut = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -484,7 +476,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.PitchRandMin = ((float)(this.Node.AsSingle));
+                                instance.PitchRandMin = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -497,7 +489,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.PitchRandMax = ((float)(this.Node.AsSingle));
+                                instance.PitchRandMax = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -513,7 +505,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.VolumeRandMin = ((float)(this.Node.AsSingle));
+                                instance.VolumeRandMin = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -526,7 +518,7 @@ namespace Assets.Scripts.Game.Sound {
                                 if ((this.Node.Token != SoundData.ReaderToken.Value)) {
                                     throw SoundData.ReaderException.UnexpectedToken(this, SoundData.ReaderToken.Value);
                                 }
-                                instance.VolumeRandMax = ((float)(this.Node.AsSingle));
+                                instance.VolumeRandMax = this.Node.AsSingle;
                                 this.NextToken();
                                 break;
                             }
@@ -560,7 +552,6 @@ namespace Assets.Scripts.Game.Sound {
                 // Reads one AudioClipHits by the same rules as AudioClipAnimations: Id rejects
                 // null, Name is optional.
                 AudioClipHits instance = new AudioClipHits();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -578,7 +569,6 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 instance.Id = this.Node.AsString;
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             this.ReadAny(true);
@@ -614,7 +604,6 @@ namespace Assets.Scripts.Game.Sound {
                 // Reads one AudioSourcePrefabHits. As with AudioSourcePrefabAnimations, both Id
                 // and Name reject null.
                 AudioSourcePrefabHits instance = new AudioSourcePrefabHits();
-                object instanceId = "<unknown>";
                 this.ReadObjectBegin(true);
                 // Read attributes and fill in instance data
                 while ((this.Node.Token != SoundData.ReaderToken.EndOfObject)) {
@@ -632,7 +621,6 @@ namespace Assets.Scripts.Game.Sound {
                                 }
                                 instance.Id = this.Node.AsString;
                                 this.NextToken();
-                                instanceId = instance.Id;
                                 break;
                             }
                             this.ReadAny(true);

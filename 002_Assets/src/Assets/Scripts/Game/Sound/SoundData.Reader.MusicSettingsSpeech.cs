@@ -15,24 +15,21 @@ namespace Assets.Scripts.Game.Sound
 			{
 				// Properties whose key never appears keep what the constructor set. Only an
 				// explicit null is rejected for a required attribute.
-				var ____result = new Assets.Scripts.Game.Sound.AudioSourceMusic();
-				
-				// Holds the Id once it is read. Nothing later in this method reads it.
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioSourceMusic();
 				
 				this.ReadObjectBegin();
 				// ReadObjectEnd below consumes the closing token, so the caller resumes at
 				// whatever follows this object.
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
+					string memberName = this.ReadMember();
 					// Switching on key length first narrows each key to one or two string
 					// comparisons. A key of a known length but another name still falls through to
 					// ReadAny, the same as an unknown length.
-					switch(____key.Length)
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioSourceMusic'.");
@@ -40,19 +37,16 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								// Advances past the value so the next loop pass starts on a member
 								// name.
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 5:
-							if ((____key == "Pitch")) 
+							if (memberName == "Pitch") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Pitch' in entity 'AudioSourceMusic'.");
@@ -60,13 +54,13 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								// AsSingle is converted to float. When the same key appears twice,
-								// the later value overwrites the earlier one.
-								____result.Pitch = (float)this.Node.AsSingle;
+								// When the same key appears twice, the later value overwrites the
+								// earlier one.
+								entity.Pitch = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
-							if ((____key == "Delay")) 
+							if (memberName == "Delay") 
 							{
 								// For optional attributes a null is consumed and the property
 								// keeps its default. Failing to call NextToken here would stall
@@ -80,7 +74,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.Delay = (float)this.Node.AsSingle;
+									entity.Delay = this.Node.AsSingle;
 									this.NextToken();
 								}
 							}
@@ -88,7 +82,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 6:
-							if ((____key == "Volume")) 
+							if (memberName == "Volume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Volume' in entity 'AudioSourceMusic'.");
@@ -96,11 +90,11 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Volume = (float)this.Node.AsSingle;
+								entity.Volume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
-							if ((____key == "FadeIn")) 
+							if (memberName == "FadeIn") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -111,7 +105,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.FadeIn = (float)this.Node.AsSingle;
+									entity.FadeIn = this.Node.AsSingle;
 									this.NextToken();
 								}
 							}
@@ -119,7 +113,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 7:
-							if ((____key == "FadeOut")) 
+							if (memberName == "FadeOut") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -130,7 +124,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.FadeOut = (float)this.Node.AsSingle;
+									entity.FadeOut = this.Node.AsSingle;
 									this.NextToken();
 								}
 							}
@@ -138,7 +132,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 8:
-							if ((____key == "IsLooped")) 
+							if (memberName == "IsLooped") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Logical' for required attribute 'IsLooped' in entity 'AudioSourceMusic'.");
@@ -146,21 +140,21 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.IsLooped = this.Node.AsBoolean;
+								entity.IsLooped = this.Node.AsBoolean;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 10:
-							if ((____key == "AudioClips")) 
+							if (memberName == "AudioClips") 
 							{
 								// AudioClips is required, so both a null list and a null element
 								// throw. An empty array is accepted and yields an empty list.
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'ReferenceList' for required attribute 'AudioClips' in entity 'AudioSourceMusic'.");
 								
-								var __list_AudioClips_Reference = new System.Collections.Generic.List<Reference<Assets.Scripts.Game.Sound.AudioClipMusic>>();
+								var list = new System.Collections.Generic.List<Reference<Assets.Scripts.Game.Sound.AudioClipMusic>>();
 								this.ReadArrayBegin();
 								while (this.Node.Token != ReaderToken.EndOfArray)
 								{
@@ -169,18 +163,18 @@ namespace Assets.Scripts.Game.Sound
 									
 									// ReadReference consumes the reference value itself, which is
 									// why this loop has no NextToken call.
-									var __entity = this.ReadReference<Assets.Scripts.Game.Sound.AudioClipMusic>();
-									__list_AudioClips_Reference.Add(__entity);
+									var reference = this.ReadReference<Assets.Scripts.Game.Sound.AudioClipMusic>();
+									list.Add(reference);
 								}
 								// The list is wrapped read-only before ReadArrayEnd consumes the
 								// closing bracket. A repeated AudioClips key replaces the whole
 								// list rather than appending to it.
-								____result.AudioClips_Reference = new ReadOnlyList<Reference<Assets.Scripts.Game.Sound.AudioClipMusic>>(__list_AudioClips_Reference);
+								entity.AudioClips_Reference = new ReadOnlyList<Reference<Assets.Scripts.Game.Sound.AudioClipMusic>>(list);
 								
 								this.ReadArrayEnd();
 							}
 							else
-							if ((____key == "MixerGroup")) 
+							if (memberName == "MixerGroup") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -191,7 +185,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.MixerGroup = this.Node.AsString;
+									entity.MixerGroup = this.Node.AsString;
 									this.NextToken();
 								}
 							}
@@ -199,7 +193,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 11:
-							if ((____key == "DisplayName")) 
+							if (memberName == "DisplayName") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -210,7 +204,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.DisplayName = this.Node.AsString;
+									entity.DisplayName = this.Node.AsString;
 									this.NextToken();
 								}
 							}
@@ -218,7 +212,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 12:
-							if ((____key == "PitchRandMin")) 
+							if (memberName == "PitchRandMin") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMin' in entity 'AudioSourceMusic'.");
@@ -226,11 +220,11 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.PitchRandMin = (float)this.Node.AsSingle;
+								entity.PitchRandMin = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
-							if ((____key == "PitchRandMax")) 
+							if (memberName == "PitchRandMax") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMax' in entity 'AudioSourceMusic'.");
@@ -238,14 +232,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.PitchRandMax = (float)this.Node.AsSingle;
+								entity.PitchRandMax = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 13:
-							if ((____key == "VolumeRandMin")) 
+							if (memberName == "VolumeRandMin") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMin' in entity 'AudioSourceMusic'.");
@@ -253,11 +247,11 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.VolumeRandMin = (float)this.Node.AsSingle;
+								entity.VolumeRandMin = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
-							if ((____key == "VolumeRandMax")) 
+							if (memberName == "VolumeRandMax") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMax' in entity 'AudioSourceMusic'.");
@@ -265,21 +259,21 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.VolumeRandMax = (float)this.Node.AsSingle;
+								entity.VolumeRandMax = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 17:
-							if ((____key == "AudioSourcePrefab")) 
+							if (memberName == "AudioSourcePrefab") 
 							{
 								// This required reference throws on null. Otherwise ReadReference
 								// advances the reader, so no NextToken follows.
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Reference' for required attribute 'AudioSourcePrefab' in entity 'AudioSourceMusic'.");
 								
-								____result.AudioSourcePrefab_Reference = this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabMusic>();
+								entity.AudioSourcePrefab_Reference = this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabMusic>();
 							}
 							else
 								this.ReadAny();
@@ -293,7 +287,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 			
 			/// <summary>
@@ -302,18 +296,16 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.Music ReadMusic()
 			{
-				var ____result = new Assets.Scripts.Game.Sound.Music();
-				
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.Music();
 				
 				this.ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
-					switch(____key.Length)
+					string memberName = this.ReadMember();
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'Music'.");
@@ -321,17 +313,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 7:
-							if ((____key == "Comment")) 
+							if (memberName == "Comment") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -342,7 +331,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.Comment = this.Node.AsString;
+									entity.Comment = this.Node.AsString;
 									this.NextToken();
 								}
 							}
@@ -350,7 +339,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 12:
-							if ((____key == "AudioSources")) 
+							if (memberName == "AudioSources") 
 							{
 								// A null AudioSources leaves the property at its default instead
 								// of an empty list. Callers should not assume the list is
@@ -361,7 +350,7 @@ namespace Assets.Scripts.Game.Sound
 								}
 								else
 								{
-									var __list_AudioSources = new System.Collections.Generic.List<Assets.Scripts.Game.Sound.AudioSourceMusic>();
+									var list = new System.Collections.Generic.List<Assets.Scripts.Game.Sound.AudioSourceMusic>();
 									this.ReadArrayBegin();
 									while (this.Node.Token != ReaderToken.EndOfArray)
 									{
@@ -373,10 +362,10 @@ namespace Assets.Scripts.Game.Sound
 										// The nested reader consumes the element's object from its
 										// opening token to its closing token, so the next pass
 										// sees the following element or the end of the array.
-										var _ = this.ReadAudioSourceMusic();
-										__list_AudioSources.Add(_);
+										var audioSource = this.ReadAudioSourceMusic();
+										list.Add(audioSource);
 									}
-									____result.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.AudioSourceMusic>(__list_AudioSources);
+									entity.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.AudioSourceMusic>(list);
 									this.ReadArrayEnd();
 								}
 							}
@@ -390,7 +379,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 			
 			/// <summary>
@@ -398,18 +387,16 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.UiAction ReadUiAction()
 			{
-				var ____result = new Assets.Scripts.Game.Sound.UiAction();
-				
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.UiAction();
 				
 				this.ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
-					switch(____key.Length)
+					string memberName = this.ReadMember();
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'UiAction'.");
@@ -417,17 +404,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 7:
-							if ((____key == "Comment")) 
+							if (memberName == "Comment") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 								{
@@ -438,7 +422,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.Comment = this.Node.AsString;
+									entity.Comment = this.Node.AsString;
 									this.NextToken();
 								}
 							}
@@ -446,7 +430,7 @@ namespace Assets.Scripts.Game.Sound
 								this.ReadAny();
 							break;
 						case 11:
-							if ((____key == "SoundSource")) 
+							if (memberName == "SoundSource") 
 							{
 								// Null is consumed and skipped, leaving SoundSource_Reference at
 								// its default.
@@ -458,7 +442,7 @@ namespace Assets.Scripts.Game.Sound
 								{
 									// ReadReference advances past the value, so this branch needs
 									// no NextToken.
-									____result.SoundSource_Reference = this.ReadReference<Assets.Scripts.Game.Sound.Ui>();
+									entity.SoundSource_Reference = this.ReadReference<Assets.Scripts.Game.Sound.Ui>();
 								}
 							}
 							else
@@ -471,7 +455,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 			
 			/// <summary>
@@ -480,21 +464,19 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.VolumeSettings ReadVolumeSettings()
 			{
-				var ____result = new Assets.Scripts.Game.Sound.VolumeSettings();
-				
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.VolumeSettings();
 				
 				this.ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
+					string memberName = this.ReadMember();
 					// GlobalVolume and MusicVolume share no length, so each case holds a single
 					// name. Adding a key means placing it under the case for its exact character
 					// count.
-					switch(____key.Length)
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'VolumeSettings'.");
@@ -502,17 +484,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 8:
-							if ((____key == "UiVolume")) 
+							if (memberName == "UiVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'UiVolume' in entity 'VolumeSettings'.");
@@ -520,14 +499,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.UiVolume = (float)this.Node.AsSingle;
+								entity.UiVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 10:
-							if ((____key == "HitsVolume")) 
+							if (memberName == "HitsVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'HitsVolume' in entity 'VolumeSettings'.");
@@ -535,14 +514,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.HitsVolume = (float)this.Node.AsSingle;
+								entity.HitsVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 11:
-							if ((____key == "MusicVolume")) 
+							if (memberName == "MusicVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'MusicVolume' in entity 'VolumeSettings'.");
@@ -550,14 +529,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.MusicVolume = (float)this.Node.AsSingle;
+								entity.MusicVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 12:
-							if ((____key == "GlobalVolume")) 
+							if (memberName == "GlobalVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'GlobalVolume' in entity 'VolumeSettings'.");
@@ -565,14 +544,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.GlobalVolume = (float)this.Node.AsSingle;
+								entity.GlobalVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 13:
-							if ((____key == "AmbientVolume")) 
+							if (memberName == "AmbientVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'AmbientVolume' in entity 'VolumeSettings'.");
@@ -580,14 +559,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.AmbientVolume = (float)this.Node.AsSingle;
+								entity.AmbientVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 16:
-							if ((____key == "AnimationsVolume")) 
+							if (memberName == "AnimationsVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'AnimationsVolume' in entity 'VolumeSettings'.");
@@ -595,14 +574,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.AnimationsVolume = (float)this.Node.AsSingle;
+								entity.AnimationsVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
 								this.ReadAny();
 							break;
 						case 17:
-							if ((____key == "WeaponShootVolume")) 
+							if (memberName == "WeaponShootVolume") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'WeaponShootVolume' in entity 'VolumeSettings'.");
@@ -610,7 +589,7 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.WeaponShootVolume = (float)this.Node.AsSingle;
+								entity.WeaponShootVolume = this.Node.AsSingle;
 								this.NextToken();
 							}
 							else
@@ -623,7 +602,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 			
 			/// <summary>
@@ -632,18 +611,16 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.AudioClipSpeech ReadAudioClipSpeech()
 			{
-				var ____result = new Assets.Scripts.Game.Sound.AudioClipSpeech();
-				
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioClipSpeech();
 				
 				this.ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
-					switch(____key.Length)
+					string memberName = this.ReadMember();
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioClipSpeech'.");
@@ -651,17 +628,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 4:
-							if ((____key == "Name")) 
+							if (memberName == "Name") 
 							{
 								// A null Name is consumed, and the property keeps its default.
 								if (this.Node.Token == ReaderToken.Null)
@@ -673,7 +647,7 @@ namespace Assets.Scripts.Game.Sound
 									if (this.Node.Token != ReaderToken.Value)
 										throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 									
-									____result.Name = this.Node.AsString;
+									entity.Name = this.Node.AsString;
 									this.NextToken();
 								}
 							}
@@ -687,7 +661,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 			
 			/// <summary>
@@ -696,20 +670,18 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.AudioSourcePrefabSpeech ReadAudioSourcePrefabSpeech()
 			{
-				var ____result = new Assets.Scripts.Game.Sound.AudioSourcePrefabSpeech();
-				
-				var ____id = (object)"<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioSourcePrefabSpeech();
 				
 				this.ReadObjectBegin();
 				// Keys other than Id and Name, of any length, are read and discarded through
 				// ReadAny.
 				while (this.Node.Token != ReaderToken.EndOfObject)
 				{
-					string ____key = this.ReadMember();
-					switch(____key.Length)
+					string memberName = this.ReadMember();
+					switch(memberName.Length)
 					{
 						case 2:
-							if ((____key == "Id")) 
+							if (memberName == "Id") 
 							{
 								if (this.Node.Token == ReaderToken.Null)
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioSourcePrefabSpeech'.");
@@ -717,17 +689,14 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Id = this.Node.AsString;
+								entity.Id = this.Node.AsString;
 								this.NextToken();
-								
-								////id constraint check.
-								____id = ____result.Id;
 							}
 							else
 								this.ReadAny();
 							break;
 						case 4:
-							if ((____key == "Name")) 
+							if (memberName == "Name") 
 							{
 								// Unlike AudioClipSpeech, a null Name here throws instead of being
 								// skipped.
@@ -737,7 +706,7 @@ namespace Assets.Scripts.Game.Sound
 								if (this.Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 								
-								____result.Name = this.Node.AsString;
+								entity.Name = this.Node.AsString;
 								this.NextToken();
 							}
 							else
@@ -750,7 +719,7 @@ namespace Assets.Scripts.Game.Sound
 				}
 				this.ReadObjectEnd();
 				
-				return ____result;
+				return entity;
 			}
 		}
 	}

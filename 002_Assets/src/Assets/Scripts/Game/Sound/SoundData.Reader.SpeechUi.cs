@@ -13,7 +13,6 @@ namespace Assets.Scripts.Game.Sound {
 			/// </summary>
 			private AudioSourceSpeech ReadAudioSourceSpeech() {
 				var entity = new AudioSourceSpeech();
-				var __id = "<unknown>";
 				this.ReadObjectBegin(true);
 				// The loop stops only on EndOfObject, so every case must leave the reader on the
 				// next member name or on the closing token. Members with no case go to ReadAny, so
@@ -30,12 +29,11 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							entity.Id = this.Node.AsString;
 							this.NextToken();
-							__id = entity.Id;
 							break;
 						case "Pitch":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Pitch' in entity 'AudioSourceSpeech'.");
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.Pitch = (float)this.Node.AsSingle;
+							entity.Pitch = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "Delay":
@@ -46,13 +44,13 @@ namespace Assets.Scripts.Game.Sound {
 								break;
 							}
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.Delay = (float)this.Node.AsSingle;
+							entity.Delay = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "Volume":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Volume' in entity 'AudioSourceSpeech'.");
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.Volume = (float)this.Node.AsSingle;
+							entity.Volume = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "FadeIn":
@@ -61,7 +59,7 @@ namespace Assets.Scripts.Game.Sound {
 								break;
 							}
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.FadeIn = (float)this.Node.AsSingle;
+							entity.FadeIn = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "FadeOut":
@@ -70,7 +68,7 @@ namespace Assets.Scripts.Game.Sound {
 								break;
 							}
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.FadeOut = (float)this.Node.AsSingle;
+							entity.FadeOut = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "IsLooped":
@@ -121,25 +119,25 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							// PitchRandMin and PitchRandMax are read independently, and nothing
 							// here requires min <= max. The same holds for the volume pair.
-							entity.PitchRandMin = (float)this.Node.AsSingle;
+							entity.PitchRandMin = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "PitchRandMax":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMax' in entity 'AudioSourceSpeech'.");
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.PitchRandMax = (float)this.Node.AsSingle;
+							entity.PitchRandMax = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "VolumeRandMin":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMin' in entity 'AudioSourceSpeech'.");
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.VolumeRandMin = (float)this.Node.AsSingle;
+							entity.VolumeRandMin = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "VolumeRandMax":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMax' in entity 'AudioSourceSpeech'.");
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
-							entity.VolumeRandMax = (float)this.Node.AsSingle;
+							entity.VolumeRandMax = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						case "AudioSourcePrefab":
@@ -164,7 +162,6 @@ namespace Assets.Scripts.Game.Sound {
 			/// </summary>
 			private Speech ReadSpeech() {
 				var entity = new Speech();
-				var __id = "<unknown>";
 				this.ReadObjectBegin(true);
 				while (this.Node.Token != ReaderToken.EndOfObject) {
 					var member = this.ReadMember(true);
@@ -174,7 +171,6 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							entity.Id = this.Node.AsString;
 							this.NextToken();
-							__id = entity.Id;
 							break;
 						case "Comment":
 							if (this.Node.Token == ReaderToken.Null) {
@@ -276,7 +272,6 @@ namespace Assets.Scripts.Game.Sound {
 			/// </summary>
 			private UiSpeech ReadUiSpeech() {
 				var entity = new UiSpeech();
-				var __id = "<unknown>";
 				this.ReadObjectBegin(true);
 				while (this.Node.Token != ReaderToken.EndOfObject) {
 					var member = this.ReadMember(true);
@@ -286,7 +281,6 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							entity.Id = this.Node.AsString;
 							this.NextToken();
-							__id = entity.Id;
 							break;
 						case "ButtonText":
 							if (this.Node.Token == ReaderToken.Null) {
@@ -333,7 +327,6 @@ namespace Assets.Scripts.Game.Sound {
 			/// </summary>
 			private UiSpeechObject ReadUiSpeechObject() {
 				var entity = new UiSpeechObject();
-				var __id = "<unknown>";
 				this.ReadObjectBegin(true);
 				while (this.Node.Token != ReaderToken.EndOfObject) {
 					var member = this.ReadMember(true);
@@ -343,7 +336,6 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							entity.Id = this.Node.AsString;
 							this.NextToken();
-							__id = entity.Id;
 							break;
 						case "Owner":
 							if (this.Node.Token == ReaderToken.Null) throw new InvalidOperationException("A null value is deserialized instead of 'PickList' for required attribute 'Owner' in entity 'UiSpeechObject'.");
@@ -373,7 +365,7 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							// Any float is accepted here, because no range is enforced while
 							// loading.
-							entity.ChanceToCast = (float)this.Node.AsSingle;
+							entity.ChanceToCast = this.Node.AsSingle;
 							this.NextToken();
 							break;
 						default:
@@ -391,7 +383,6 @@ namespace Assets.Scripts.Game.Sound {
 			/// </summary>
 			private UiScreenSound ReadUiScreenSound() {
 				var entity = new UiScreenSound();
-				var __id = "<unknown>";
 				this.ReadObjectBegin(true);
 				while (this.Node.Token != ReaderToken.EndOfObject) {
 					var member = this.ReadMember(true);
@@ -401,7 +392,6 @@ namespace Assets.Scripts.Game.Sound {
 							if (this.Node.Token != ReaderToken.Value) throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							entity.Id = this.Node.AsString;
 							this.NextToken();
-							__id = entity.Id;
 							break;
 						case "Comment":
 							if (this.Node.Token == ReaderToken.Null) {

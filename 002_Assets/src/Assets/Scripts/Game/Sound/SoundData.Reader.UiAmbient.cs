@@ -24,8 +24,7 @@ namespace Assets.Scripts.Game.Sound
 			{
 				// The instance is created before any member is read, so an empty object returns a
 				// source with every property at its default.
-				var value = new Assets.Scripts.Game.Sound.AudioSourceUi();
-				var objId = "<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioSourceUi();
 			
 				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
@@ -50,9 +49,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Id = Node.AsString;
+								entity.Id = Node.AsString;
 								NextToken();
-								objId = value.Id;
 							}
 							else
 								ReadAny(skipToken: true);
@@ -65,7 +63,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Pitch = (float)Node.AsSingle;
+								entity.Pitch = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "Delay")
@@ -83,7 +81,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Delay = (float)Node.AsSingle;
+								entity.Delay = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -97,7 +95,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Volume = (float)Node.AsSingle;
+								entity.Volume = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "FadeIn")
@@ -110,7 +108,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.FadeIn = (float)Node.AsSingle;
+								entity.FadeIn = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -128,7 +126,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.FadeOut = (float)Node.AsSingle;
+								entity.FadeOut = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -142,7 +140,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.IsLooped = Node.AsBoolean;
+								entity.IsLooped = Node.AsBoolean;
 								NextToken();
 							}
 							else
@@ -165,13 +163,13 @@ namespace Assets.Scripts.Game.Sound
 									if (Node.Token == ReaderToken.Null)
 										throw new InvalidOperationException("A null value is deserialized instead of reference to 'Reference<AudioClipUi>' in 'AudioClips' attribute in entity 'AudioSourceUi'.");
 							
-									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>)this.ReadReference<Assets.Scripts.Game.Sound.AudioClipUi> (skipToken: true);
+									var value_audioClips = this.ReadReference<Assets.Scripts.Game.Sound.AudioClipUi> (skipToken: true);
 									audioClips_ReferenceList.Add(value_audioClips);
 								}
 								// A repeated AudioClips member replaces the earlier list rather
 								// than appending to it. Every scalar member follows the same
 								// last-wins rule.
-								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>>(audioClips_ReferenceList);
+								entity.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipUi>>(audioClips_ReferenceList);
 								ReadArrayEnd(skipToken: true);
 							}
 							else if (name == "MixerGroup")
@@ -184,7 +182,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.MixerGroup = Node.AsString;
+								entity.MixerGroup = Node.AsString;
 								NextToken();
 							}
 							else
@@ -202,7 +200,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.DisplayName = Node.AsString;
+								entity.DisplayName = Node.AsString;
 								NextToken();
 							}
 							else
@@ -219,7 +217,7 @@ namespace Assets.Scripts.Game.Sound
 								// Each random bound is stored as read, and nothing here compares
 								// min with max. A pair such as 1.2 and 0.8 passes through
 								// unchanged.
-								value.PitchRandMin = (float)Node.AsSingle;
+								entity.PitchRandMin = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "PitchRandMax")
@@ -229,7 +227,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.PitchRandMax = (float)Node.AsSingle;
+								entity.PitchRandMax = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -243,7 +241,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.VolumeRandMin = (float)Node.AsSingle;
+								entity.VolumeRandMin = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "VolumeRandMax")
@@ -253,7 +251,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.VolumeRandMax = (float)Node.AsSingle;
+								entity.VolumeRandMax = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -268,7 +266,7 @@ namespace Assets.Scripts.Game.Sound
 								// The prefab link is not checked for a plain value token, because
 								// ReadReference consumes the whole reference node itself. Only a
 								// null is refused beforehand.
-								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioSourcePrefabUi>)this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabUi> (skipToken: true);
+								entity.AudioSourcePrefab_Reference = this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabUi> (skipToken: true);
 							}
 							else
 								ReadAny(skipToken: true);
@@ -282,7 +280,7 @@ namespace Assets.Scripts.Game.Sound
 					}
 				}
 				ReadObjectEnd(skipToken: true);
-				return value;
+				return entity;
 			}
 			
 			
@@ -292,8 +290,7 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.Ui ReadUi ()
 			{
-				var value = new Assets.Scripts.Game.Sound.Ui();
-				var objId = "<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.Ui();
 			
 				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
@@ -309,9 +306,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Id = Node.AsString;
+								entity.Id = Node.AsString;
 								NextToken();
-								objId = value.Id;
 							}
 							else
 								ReadAny(skipToken: true);
@@ -328,7 +324,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Comment = Node.AsString;
+								entity.Comment = Node.AsString;
 								NextToken();
 							}
 							else
@@ -356,13 +352,12 @@ namespace Assets.Scripts.Game.Sound
 									if (Node.Token == ReaderToken.Null)
 										throw new InvalidOperationException("A null value is deserialized instead of instance of 'AudioSourceUi' in 'AudioSources' attribute in entity 'Ui'.");
 							
-									// The cast only restates the return type; the element's
-									// tokens, including its closing brace, are consumed by
-									// ReadAudioSourceUi.
-									var value_audioSources = (Assets.Scripts.Game.Sound.AudioSourceUi)this.ReadAudioSourceUi ();
+									// The element's tokens, including its closing brace, are
+									// consumed by ReadAudioSourceUi.
+									var value_audioSources = this.ReadAudioSourceUi ();
 									audioSources.Add(value_audioSources);
 								}
-								value.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.AudioSourceUi>(audioSources);
+								entity.AudioSources = new ReadOnlyList<Assets.Scripts.Game.Sound.AudioSourceUi>(audioSources);
 								ReadArrayEnd(skipToken: true);
 							}
 							else
@@ -374,7 +369,7 @@ namespace Assets.Scripts.Game.Sound
 					}
 				}
 				ReadObjectEnd(skipToken: true);
-				return value;
+				return entity;
 			}
 			
 			
@@ -384,8 +379,7 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient ReadAudioSourcePrefabAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient();
-				var objId = "<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient();
 			
 				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
@@ -401,9 +395,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Id = Node.AsString;
+								entity.Id = Node.AsString;
 								NextToken();
-								objId = value.Id;
 							}
 							else
 								ReadAny(skipToken: true);
@@ -416,7 +409,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Name = Node.AsString;
+								entity.Name = Node.AsString;
 								NextToken();
 							}
 							else
@@ -428,7 +421,7 @@ namespace Assets.Scripts.Game.Sound
 					}
 				}
 				ReadObjectEnd(skipToken: true);
-				return value;
+				return entity;
 			}
 			
 			
@@ -437,8 +430,7 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.AudioClipAmbient ReadAudioClipAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.AudioClipAmbient();
-				var objId = "<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioClipAmbient();
 			
 				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
@@ -454,9 +446,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Id = Node.AsString;
+								entity.Id = Node.AsString;
 								NextToken();
-								objId = value.Id;
 							}
 							else
 								ReadAny(skipToken: true);
@@ -475,7 +466,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Name = Node.AsString;
+								entity.Name = Node.AsString;
 								NextToken();
 							}
 							else
@@ -487,7 +478,7 @@ namespace Assets.Scripts.Game.Sound
 					}
 				}
 				ReadObjectEnd(skipToken: true);
-				return value;
+				return entity;
 			}
 			
 			
@@ -497,8 +488,7 @@ namespace Assets.Scripts.Game.Sound
 			/// </summary>
 			private Assets.Scripts.Game.Sound.AudioSourceAmbient ReadAudioSourceAmbient ()
 			{
-				var value = new Assets.Scripts.Game.Sound.AudioSourceAmbient();
-				var objId = "<unknown>";
+				var entity = new Assets.Scripts.Game.Sound.AudioSourceAmbient();
 			
 				ReadObjectBegin(skipToken: true);
 				while (Node.Token != ReaderToken.EndOfObject)
@@ -514,9 +504,8 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Id = Node.AsString;
+								entity.Id = Node.AsString;
 								NextToken();
-								objId = value.Id;
 							}
 							else
 								ReadAny(skipToken: true);
@@ -529,7 +518,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Pitch = (float)Node.AsSingle;
+								entity.Pitch = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "Delay")
@@ -542,7 +531,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Delay = (float)Node.AsSingle;
+								entity.Delay = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -556,7 +545,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.Volume = (float)Node.AsSingle;
+								entity.Volume = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "FadeIn")
@@ -569,7 +558,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.FadeIn = (float)Node.AsSingle;
+								entity.FadeIn = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -587,7 +576,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.FadeOut = (float)Node.AsSingle;
+								entity.FadeOut = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -601,7 +590,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.IsLooped = Node.AsBoolean;
+								entity.IsLooped = Node.AsBoolean;
 								NextToken();
 							}
 							else
@@ -622,10 +611,10 @@ namespace Assets.Scripts.Game.Sound
 									if (Node.Token == ReaderToken.Null)
 										throw new InvalidOperationException("A null value is deserialized instead of reference to 'Reference<AudioClipAmbient>' in 'AudioClips' attribute in entity 'AudioSourceAmbient'.");
 							
-									var value_audioClips = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.AudioClipAmbient> (skipToken: true);
+									var value_audioClips = this.ReadReference<Assets.Scripts.Game.Sound.AudioClipAmbient> (skipToken: true);
 									audioClips_ReferenceList.Add(value_audioClips);
 								}
-								value.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>>(audioClips_ReferenceList);
+								entity.AudioClips_Reference = new ReadOnlyList<Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioClipAmbient>>(audioClips_ReferenceList);
 								ReadArrayEnd(skipToken: true);
 							}
 							else if (name == "MixerGroup")
@@ -638,7 +627,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.MixerGroup = Node.AsString;
+								entity.MixerGroup = Node.AsString;
 								NextToken();
 							}
 							else
@@ -656,7 +645,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.DisplayName = Node.AsString;
+								entity.DisplayName = Node.AsString;
 								NextToken();
 							}
 							else
@@ -672,7 +661,7 @@ namespace Assets.Scripts.Game.Sound
 							
 								// Like the interface bounds, min and max are read independently,
 								// with no ordering check between them.
-								value.PitchRandMin = (float)Node.AsSingle;
+								entity.PitchRandMin = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "PitchRandMax")
@@ -682,7 +671,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.PitchRandMax = (float)Node.AsSingle;
+								entity.PitchRandMax = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -696,7 +685,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.VolumeRandMin = (float)Node.AsSingle;
+								entity.VolumeRandMin = Node.AsSingle;
 								NextToken();
 							}
 							else if (name == "VolumeRandMax")
@@ -706,7 +695,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token != ReaderToken.Value)
 									throw ReaderException.UnexpectedToken(this, ReaderToken.Value);
 							
-								value.VolumeRandMax = (float)Node.AsSingle;
+								entity.VolumeRandMax = Node.AsSingle;
 								NextToken();
 							}
 							else
@@ -720,7 +709,7 @@ namespace Assets.Scripts.Game.Sound
 								if (Node.Token == ReaderToken.Null)
 									throw new InvalidOperationException("A null value is deserialized instead of 'Reference' for required attribute 'AudioSourcePrefab' in entity 'AudioSourceAmbient'.");
 							
-								value.AudioSourcePrefab_Reference = (Assets.Scripts.Game.Sound.SoundData.Reference<Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient>)this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient> (skipToken: true);
+								entity.AudioSourcePrefab_Reference = this.ReadReference<Assets.Scripts.Game.Sound.AudioSourcePrefabAmbient> (skipToken: true);
 							}
 							else
 								ReadAny(skipToken: true);
@@ -731,7 +720,7 @@ namespace Assets.Scripts.Game.Sound
 					}
 				}
 				ReadObjectEnd(skipToken: true);
-				return value;
+				return entity;
 			}
 		}
 		#endregion

@@ -13,18 +13,16 @@ namespace Assets.Scripts.Game.Sound {
 			private AudioSourcePrefabWeaponShot ReadAudioSourcePrefabWeaponShot() {
 				var entity = new AudioSourcePrefabWeaponShot();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
+					string memberName = ReadMember();
 					// Members are dispatched first by name length and then by exact comparison. A
 					// new member therefore needs a case for its own length. A name whose length
 					// has no case, or that matches no comparison in its case, is skipped by
 					// ReadAny.
-					switch (__token.Length) {
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								// Null is checked before the token kind so that a required member
 								// set to null reports the member and entity by name instead of a
 								// bare unexpected-token error.
@@ -40,14 +38,12 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
 							break;
 						case 4:
-							if (__token == (@"Name")) {
+							if (memberName == "Name") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Name' in entity 'AudioSourcePrefabWeaponShot'.");
 								}
@@ -83,14 +79,12 @@ namespace Assets.Scripts.Game.Sound {
 			private AudioSourceWeaponShot ReadAudioSourceWeaponShot() {
 				var entity = new AudioSourceWeaponShot();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -100,8 +94,6 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
@@ -109,7 +101,7 @@ namespace Assets.Scripts.Game.Sound {
 						// Pitch and Delay share length 5. Names are compared exactly, so the order
 						// of the two checks within the case does not matter.
 						case 5:
-							if (__token == (@"Pitch")) {
+							if (memberName == "Pitch") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Pitch' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -119,11 +111,11 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								// Pitch rejects null but not an absent member, so a document
 								// without Pitch leaves it as constructed.
-								entity.Pitch = (System.Single)this.Node.AsSingle;
+								entity.Pitch = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
-							if (__token == (@"Delay")) {
+							if (memberName == "Delay") {
 								if (this.Node.Token == ReaderToken.Null) {
 									// An optional member given as null must still consume its
 									// token so the loop resumes at the next member name. Delay
@@ -135,14 +127,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.Delay = (System.Single?)this.Node.AsSingle;
+								entity.Delay = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 6:
-							if (__token == (@"Volume")) {
+							if (memberName == "Volume") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Volume' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -150,12 +142,12 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.Volume = (System.Single)this.Node.AsSingle;
+								entity.Volume = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							// FadeIn shares length 6 with Volume but, unlike it, accepts null.
-							if (__token == (@"FadeIn")) {
+							if (memberName == "FadeIn") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -164,14 +156,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.FadeIn = (System.Single?)this.Node.AsSingle;
+								entity.FadeIn = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 7:
-							if (__token == (@"FadeOut")) {
+							if (memberName == "FadeOut") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -180,14 +172,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.FadeOut = (System.Single?)this.Node.AsSingle;
+								entity.FadeOut = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 8:
-							if (__token == (@"IsLooped")) {
+							if (memberName == "IsLooped") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Logical' for required attribute 'IsLooped' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -195,14 +187,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.IsLooped = (System.Boolean)this.Node.AsBoolean;
+								entity.IsLooped = this.Node.AsBoolean;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 10:
-							if (__token == (@"AudioClips")) {
+							if (memberName == "AudioClips") {
 								// AudioClips is required, so a null array throws. This differs
 								// from the optional AudioSources array of WeaponShoot.
 								if (this.Node.Token == ReaderToken.Null) {
@@ -213,7 +205,7 @@ namespace Assets.Scripts.Game.Sound {
 									// Items are collected first and wrapped read-only only after
 									// the whole array is read. An empty array gives an empty list,
 									// and a null element anywhere aborts the entity.
-									var __list = new List<SoundData.Reference<AudioClipWeaponShot>>();
+									var list = new List<SoundData.Reference<AudioClipWeaponShot>>();
 									ReadArrayBegin();
 									while (this.Node.Token != ReaderToken.EndOfArray) {
 										// A null inside the list is rejected even though the list
@@ -223,18 +215,18 @@ namespace Assets.Scripts.Game.Sound {
 											throw new System.InvalidOperationException("A null value is deserialized instead of reference to 'Reference<AudioClipWeaponShot>' in 'AudioClips' attribute in entity 'AudioSourceWeaponShot'.");
 										}
 
-										var __item = (SoundData.Reference<AudioClipWeaponShot>)ReadReference<AudioClipWeaponShot>();
+										var item = ReadReference<AudioClipWeaponShot>();
 
-										__list.Add(__item);
+										list.Add(item);
 									}
-									entity.AudioClips_Reference = new ReadOnlyList<SoundData.Reference<AudioClipWeaponShot>>(__list);
+									entity.AudioClips_Reference = new ReadOnlyList<SoundData.Reference<AudioClipWeaponShot>>(list);
 									ReadArrayEnd();
 								}
 								break;
 							}
 							// MixerGroup shares length 10 with AudioClips. It is optional, and a
 							// null keeps the constructed value.
-							if (__token == (@"MixerGroup")) {
+							if (memberName == "MixerGroup") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -243,14 +235,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.MixerGroup = (System.String)this.Node.AsString;
+								entity.MixerGroup = this.Node.AsString;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 11:
-							if (__token == (@"DisplayName")) {
+							if (memberName == "DisplayName") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -259,14 +251,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.DisplayName = (System.String)this.Node.AsString;
+								entity.DisplayName = this.Node.AsString;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 12:
-							if (__token == (@"PitchRandMin")) {
+							if (memberName == "PitchRandMin") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMin' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -274,11 +266,11 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.PitchRandMin = (System.Single)this.Node.AsSingle;
+								entity.PitchRandMin = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
-							if (__token == (@"PitchRandMax")) {
+							if (memberName == "PitchRandMax") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMax' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -286,14 +278,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.PitchRandMax = (System.Single)this.Node.AsSingle;
+								entity.PitchRandMax = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 13:
-							if (__token == (@"VolumeRandMin")) {
+							if (memberName == "VolumeRandMin") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMin' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -301,11 +293,11 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.VolumeRandMin = (System.Single)this.Node.AsSingle;
+								entity.VolumeRandMin = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
-							if (__token == (@"VolumeRandMax")) {
+							if (memberName == "VolumeRandMax") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMax' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -313,14 +305,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.VolumeRandMax = (System.Single)this.Node.AsSingle;
+								entity.VolumeRandMax = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 17:
-							if (__token == (@"AudioSourcePrefab")) {
+							if (memberName == "AudioSourcePrefab") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Reference' for required attribute 'AudioSourcePrefab' in entity 'AudioSourceWeaponShot'.");
 								}
@@ -350,14 +342,12 @@ namespace Assets.Scripts.Game.Sound {
 			private AudioClipWeaponShot ReadAudioClipWeaponShot() {
 				var entity = new AudioClipWeaponShot();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioClipWeaponShot'.");
 								}
@@ -367,14 +357,12 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
 							break;
 						case 4:
-							if (__token == (@"Name")) {
+							if (memberName == "Name") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -407,14 +395,12 @@ namespace Assets.Scripts.Game.Sound {
 			private WeaponShoot ReadWeaponShoot() {
 				var entity = new WeaponShoot();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'WeaponShoot'.");
 								}
@@ -424,14 +410,12 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
 							break;
 						case 7:
-							if (__token == (@"Comment")) {
+							if (memberName == "Comment") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;
@@ -440,14 +424,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.Comment = (System.String)this.Node.AsString;
+								entity.Comment = this.Node.AsString;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 12:
-							if (__token == (@"AudioSources")) {
+							if (memberName == "AudioSources") {
 								// AudioSources is optional. Null leaves the property unassigned,
 								// which differs from an empty array, which yields an empty list.
 								if (this.Node.Token == ReaderToken.Null) {
@@ -456,7 +440,7 @@ namespace Assets.Scripts.Game.Sound {
 								}
 
 								{
-									var __list = new List<AudioSourceWeaponShot>();
+									var list = new List<AudioSourceWeaponShot>();
 									ReadArrayBegin();
 									while (this.Node.Token != ReaderToken.EndOfArray) {
 										if (this.Node.Token == ReaderToken.Null) {
@@ -467,11 +451,11 @@ namespace Assets.Scripts.Game.Sound {
 										// reader. This loop relies on the element reader leaving
 										// the cursor just past that object's end, at the next
 										// element or the array end.
-										var __item = (AudioSourceWeaponShot)ReadAudioSourceWeaponShot();
+										var item = ReadAudioSourceWeaponShot();
 
-										__list.Add(__item);
+										list.Add(item);
 									}
-									entity.AudioSources = new ReadOnlyList<AudioSourceWeaponShot>(__list);
+									entity.AudioSources = new ReadOnlyList<AudioSourceWeaponShot>(list);
 									ReadArrayEnd();
 								}
 								break;
@@ -496,14 +480,12 @@ namespace Assets.Scripts.Game.Sound {
 			private GlobalSettings ReadGlobalSettings() {
 				var entity = new GlobalSettings();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'GlobalSettings'.");
 								}
@@ -513,8 +495,6 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
@@ -524,7 +504,7 @@ namespace Assets.Scripts.Game.Sound {
 						// "MaxDistance" both 30, and "StartPositionDelta" 37. Renaming a member
 						// means moving it to the case for its new length.
 						case 28:
-							if (__token == (@"BattleAudioListenerRectWidth")) {
+							if (memberName == "BattleAudioListenerRectWidth") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'BattleAudioListenerRectWidth' in entity 'GlobalSettings'.");
 								}
@@ -532,14 +512,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.BattleAudioListenerRectWidth = (System.Single)this.Node.AsSingle;
+								entity.BattleAudioListenerRectWidth = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 29:
-							if (__token == (@"BattleAudioListenerRectHeight")) {
+							if (memberName == "BattleAudioListenerRectHeight") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'BattleAudioListenerRectHeight' in entity 'GlobalSettings'.");
 								}
@@ -547,14 +527,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.BattleAudioListenerRectHeight = (System.Single)this.Node.AsSingle;
+								entity.BattleAudioListenerRectHeight = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 30:
-							if (__token == (@"BattleAudioListenerMinDistance")) {
+							if (memberName == "BattleAudioListenerMinDistance") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'BattleAudioListenerMinDistance' in entity 'GlobalSettings'.");
 								}
@@ -562,11 +542,11 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.BattleAudioListenerMinDistance = (System.Single)this.Node.AsSingle;
+								entity.BattleAudioListenerMinDistance = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
-							if (__token == (@"BattleAudioListenerMaxDistance")) {
+							if (memberName == "BattleAudioListenerMaxDistance") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'BattleAudioListenerMaxDistance' in entity 'GlobalSettings'.");
 								}
@@ -574,14 +554,14 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.BattleAudioListenerMaxDistance = (System.Single)this.Node.AsSingle;
+								entity.BattleAudioListenerMaxDistance = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
 							ReadAny();
 							break;
 						case 37:
-							if (__token == (@"BattleAudioListenerStartPositionDelta")) {
+							if (memberName == "BattleAudioListenerStartPositionDelta") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'BattleAudioListenerStartPositionDelta' in entity 'GlobalSettings'.");
 								}
@@ -589,7 +569,7 @@ namespace Assets.Scripts.Game.Sound {
 								if (this.Node.Token != ReaderToken.Value) {
 									throw ReaderException.UnexpectedToken(this, new[] {ReaderToken.Value});
 								}
-								entity.BattleAudioListenerStartPositionDelta = (System.Single)this.Node.AsSingle;
+								entity.BattleAudioListenerStartPositionDelta = this.Node.AsSingle;
 								NextToken();
 								break;
 							}
@@ -613,14 +593,12 @@ namespace Assets.Scripts.Game.Sound {
 			private AudioSourcePrefabUi ReadAudioSourcePrefabUi() {
 				var entity = new AudioSourcePrefabUi();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioSourcePrefabUi'.");
 								}
@@ -630,14 +608,12 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
 							break;
 						case 4:
-							if (__token == (@"Name")) {
+							if (memberName == "Name") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Name' in entity 'AudioSourcePrefabUi'.");
 								}
@@ -668,14 +644,12 @@ namespace Assets.Scripts.Game.Sound {
 			private AudioClipUi ReadAudioClipUi() {
 				var entity = new AudioClipUi();
 
-				object __id = "<unknown>";
-
 				ReadObjectBegin();
 				while (this.Node.Token != ReaderToken.EndOfObject) {
-					string __token = ReadMember();
-					switch (__token.Length) {
+					string memberName = ReadMember();
+					switch (memberName.Length) {
 						case 2:
-							if (__token == (@"Id")) {
+							if (memberName == "Id") {
 								if (this.Node.Token == ReaderToken.Null) {
 									throw new System.InvalidOperationException("A null value is deserialized instead of 'Text' for required attribute 'Id' in entity 'AudioClipUi'.");
 								}
@@ -685,14 +659,12 @@ namespace Assets.Scripts.Game.Sound {
 								}
 								entity.Id = this.Node.AsString;
 								NextToken();
-
-								__id = entity.Id;
 								break;
 							}
 							ReadAny();
 							break;
 						case 4:
-							if (__token == (@"Name")) {
+							if (memberName == "Name") {
 								if (this.Node.Token == ReaderToken.Null) {
 									NextToken();
 									break;

@@ -15,7 +15,6 @@ namespace Assets.Scripts.Game.Sound
             private global::Assets.Scripts.Game.Sound.AudioSourceHits ReadAudioSourceHits()
             {
                 var entity = new global::Assets.Scripts.Game.Sound.AudioSourceHits();
-                var entityKey = "<unknown>";
                 this.ReadObjectBegin(skipToken: true);
                 while (this.Node.Token != ReaderToken.EndOfObject)
                 {
@@ -29,7 +28,6 @@ namespace Assets.Scripts.Game.Sound
                                 if (this.Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
                                 entity.Id = this.Node.AsString;
                                 this.NextToken();
-                                entityKey = entity.Id;
                             }
                             else
                             {
@@ -41,14 +39,14 @@ namespace Assets.Scripts.Game.Sound
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Pitch' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.Pitch = (float)Node.AsSingle;
+                                entity.Pitch = Node.AsSingle;
                                 this.NextToken();
                             }
                             else if (member == "Delay")
                             {
                                 if (Node.Token == ReaderToken.Null) { this.NextToken(); continue; }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.Delay = (float)Node.AsSingle;
+                                entity.Delay = Node.AsSingle;
                                 this.NextToken();
                             }
                             else
@@ -61,14 +59,14 @@ namespace Assets.Scripts.Game.Sound
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'Volume' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.Volume = (float)Node.AsSingle;
+                                entity.Volume = Node.AsSingle;
                                 this.NextToken();
                             }
                             else if (member == "FadeIn")
                             {
                                 if (Node.Token == ReaderToken.Null) { this.NextToken(); continue; }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.FadeIn = (float)Node.AsSingle;
+                                entity.FadeIn = Node.AsSingle;
                                 this.NextToken();
                             }
                             else
@@ -81,7 +79,7 @@ namespace Assets.Scripts.Game.Sound
                             {
                                 if (Node.Token == ReaderToken.Null) { this.NextToken(); continue; }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.FadeOut = (float)Node.AsSingle;
+                                entity.FadeOut = Node.AsSingle;
                                 this.NextToken();
                             }
                             else
@@ -147,14 +145,14 @@ namespace Assets.Scripts.Game.Sound
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMin' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.PitchRandMin = (float)Node.AsSingle;
+                                entity.PitchRandMin = Node.AsSingle;
                                 this.NextToken();
                             }
                             else if (member == "PitchRandMax")
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'PitchRandMax' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.PitchRandMax = (float)Node.AsSingle;
+                                entity.PitchRandMax = Node.AsSingle;
                                 this.NextToken();
                             }
                             else
@@ -167,14 +165,14 @@ namespace Assets.Scripts.Game.Sound
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMin' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.VolumeRandMin = (float)Node.AsSingle;
+                                entity.VolumeRandMin = Node.AsSingle;
                                 this.NextToken();
                             }
                             else if (member == "VolumeRandMax")
                             {
                                 if (Node.Token == ReaderToken.Null) { throw new global::System.InvalidOperationException("A null value is deserialized instead of 'Number' for required attribute 'VolumeRandMax' in entity 'AudioSourceHits'."); }
                                 if (Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
-                                entity.VolumeRandMax = (float)Node.AsSingle;
+                                entity.VolumeRandMax = Node.AsSingle;
                                 this.NextToken();
                             }
                             else
@@ -207,7 +205,6 @@ namespace Assets.Scripts.Game.Sound
             private global::Assets.Scripts.Game.Sound.Animations ReadAnimations()
             {
                 var entity = new global::Assets.Scripts.Game.Sound.Animations();
-                var entityKey = "<unknown>";
                 this.ReadObjectBegin(skipToken: true);
                 while (this.Node.Token != ReaderToken.EndOfObject)
                 {
@@ -221,7 +218,6 @@ namespace Assets.Scripts.Game.Sound
                                 if (this.Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
                                 entity.Id = this.Node.AsString;
                                 this.NextToken();
-                                entityKey = entity.Id;
                             }
                             else
                             {
@@ -275,7 +271,6 @@ namespace Assets.Scripts.Game.Sound
             private global::Assets.Scripts.Game.Sound.Hits ReadHits()
             {
                 var entity = new global::Assets.Scripts.Game.Sound.Hits();
-                var entityKey = "<unknown>";
                 this.ReadObjectBegin(skipToken: true);
                 while (this.Node.Token != ReaderToken.EndOfObject)
                 {
@@ -289,7 +284,6 @@ namespace Assets.Scripts.Game.Sound
                                 if (this.Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
                                 entity.Id = this.Node.AsString;
                                 this.NextToken();
-                                entityKey = entity.Id;
                             }
                             else
                             {
@@ -343,7 +337,6 @@ namespace Assets.Scripts.Game.Sound
             private global::Assets.Scripts.Game.Sound.AudioClipMusic ReadAudioClipMusic()
             {
                 var entity = new global::Assets.Scripts.Game.Sound.AudioClipMusic();
-                var entityKey = "<unknown>";
                 this.ReadObjectBegin(skipToken: true);
                 while (this.Node.Token != ReaderToken.EndOfObject)
                 {
@@ -357,7 +350,6 @@ namespace Assets.Scripts.Game.Sound
                                 if (this.Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
                                 entity.Id = this.Node.AsString;
                                 this.NextToken();
-                                entityKey = entity.Id;
                             }
                             else
                             {
@@ -391,7 +383,6 @@ namespace Assets.Scripts.Game.Sound
             private global::Assets.Scripts.Game.Sound.AudioSourcePrefabMusic ReadAudioSourcePrefabMusic()
             {
                 var entity = new global::Assets.Scripts.Game.Sound.AudioSourcePrefabMusic();
-                var entityKey = "<unknown>";
                 this.ReadObjectBegin(skipToken: true);
                 while (this.Node.Token != ReaderToken.EndOfObject)
                 {
@@ -405,7 +396,6 @@ namespace Assets.Scripts.Game.Sound
                                 if (this.Node.Token != ReaderToken.Value) { throw ReaderException.UnexpectedToken(this, new []{ ReaderToken.Value }); }
                                 entity.Id = this.Node.AsString;
                                 this.NextToken();
-                                entityKey = entity.Id;
                             }
                             else
                             {
