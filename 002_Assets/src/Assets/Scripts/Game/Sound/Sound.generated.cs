@@ -472,15 +472,15 @@ namespace Assets.Scripts.Game.Sound {
 
 		/// <summary>
 		/// Holds the one root GlobalSettings document once the GlobalSettings property has found
-		/// it. It stays null until then, and none of the shown code sets it back to null.
+		/// it. It stays null until then, and nothing sets it back to null.
 		/// </summary>
 		private GlobalSettings theGlobalSettings;
-		// <summary>
-		// Gets the unique GlobalSettings document. 
-		// Throw exception if document is not found or 
-		// if owner type is a multiple and there is a many variations of GlobalSettings document.
-		// </summary>
-		// <value>The GlobalSettings document.</value>
+		/// <summary>
+		/// Gets the unique GlobalSettings document. 
+		/// Throw exception if document is not found or 
+		/// if owner type is a multiple and there is a many variations of GlobalSettings document.
+		/// </summary>
+		/// <value>The GlobalSettings document.</value>
 		public GlobalSettings GlobalSettings {
 			get {
 				// A non-null field means the single root document was already found, so the count
@@ -511,7 +511,8 @@ namespace Assets.Scripts.Game.Sound {
 				}
 				return theGlobalSettings;
 			}
-		}// <summary>
+		}
+		/// <summary>
 		/// Gets the AudioSourcePrefabUi document by the specified Id or throws an exception if document is not found.
 		/// </summary>
 		/// <param name="id">The id.</param>

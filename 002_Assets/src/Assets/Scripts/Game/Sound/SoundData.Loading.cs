@@ -719,12 +719,12 @@ namespace Assets.Scripts.Game.Sound {
 			if (gameData == null) throw new ArgumentNullException("gameData");
 			if (stream == null) throw new ArgumentNullException("stream");
 			if (encoding == null) throw new ArgumentNullException("encoding");
-			using (var jsonReader = new MessagePackReader(
+			using (var messagePackReader = new MessagePackReader(
 								stream,
 								leaveOpen,
 								8192))
 			{
-				jsonReader.ReadGameData(gameData);
+				messagePackReader.ReadGameData(gameData);
 			}
 		}
 		
@@ -739,12 +739,12 @@ namespace Assets.Scripts.Game.Sound {
 			if (gameData == null) throw new ArgumentNullException("gameData");
 			if (stream == null) throw new ArgumentNullException("stream");
 			if (encoding == null) throw new ArgumentNullException("encoding");
-			using (var jsonReader = new BsonReader(
+			using (var bsonReader = new BsonReader(
 								stream,
 								leaveOpen,
 								65535))
 			{
-				jsonReader.ReadGameData(gameData);
+				bsonReader.ReadGameData(gameData);
 			}
 		}
 		

@@ -295,8 +295,7 @@ namespace Assets.Scripts.Game.Sound
                 if (this.theVolumeSettings != null) return this.theVolumeSettings;
                 // Nothing is cached on the two throwing paths, so a failed read is checked again
                 // in full on the next access.
-                var theCollection = this.rootVolumeSettings;
-                switch (theCollection.Count)
+                switch (this.rootVolumeSettings.Count)
                 {
                     // An empty root list throws instead of returning null, so callers can rely on
                     // a non-null result.
@@ -304,7 +303,7 @@ namespace Assets.Scripts.Game.Sound
                         throw new System.InvalidOperationException("Unable to find VolumeSettings document. Please create VolumeSettings document before using this property.");
                     // Assigns and returns in one step; this is the only path that fills the cache.
                     case 1:
-                        return this.theVolumeSettings = theCollection[0];
+                        return this.theVolumeSettings = this.rootVolumeSettings[0];
                     // Two or more root entries throw rather than picking one, so the result never
                     // depends on list order.
                     default:
