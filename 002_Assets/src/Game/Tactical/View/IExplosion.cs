@@ -5,7 +5,7 @@ namespace Game.Tactical.View
 	/// <summary>
 	/// Passes the exploding instance itself, so one handler can serve many explosions.
 	/// </summary>
-	public delegate void OnExplotionEvent(IExplosion own);
+	public delegate void OnExplotionEvent(IExplosion explosion);
 
 	public interface IExplosion
 	{

@@ -22,7 +22,7 @@ namespace Game.Tactical.View
         void EndShot();
         Transform GetTransform();
 
-        void Enable(bool b);
+        void Enable(bool value);
         string WeponTemplateId { get; set; }
         ICharacter owner { get; set; }
         DamageType damageType { get; }

@@ -124,9 +124,9 @@ namespace Assets.Scripts.Game.ActionScripts
             return transform;
         }
 
-        public void Enable(bool b)
+        public void Enable(bool value)
         {
-            enabled = b;
+            enabled = value;
         }
 
         public AttackType GetAttackType()
